@@ -1,0 +1,22 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.Serialization;
+
+/// <summary>
+/// Lifecycle phases of a round, in order from setup to end.
+/// </summary>
+public enum GameState {
+    Prepare,
+    Playing,
+    Paused,
+    PreGameOver,
+    GameOver
+}
+
+/// <summary>
+/// Play Games identifiers, referenced by constant name.
+/// </summary>
+public static class GPGSIds {
+    public const string leaderboard_infinity_mode_champion = "YOUR_LEADERBOARD_ID";
+    public const string achievement_gold_coins = "YOUR_ACHIEVEMENT_ID";
+}
