@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Power-up state shared by the bubbles and the arcade round.
+/// </summary>
+public class powerUps : MonoBehaviour
+{
+    /// <summary>
+    /// 1 while small pops count double; mainScript clears it.
+    /// </summary>
+    public static int doubler;
+}
