@@ -37,6 +37,7 @@ public static class Program
         if (seed.HasValue) UnityEngine.Random.InitState(seed.Value);
         Scenes.RegisterAll();
         Host.Load("home");
+        Host.Run(Host.FrameLength);
     }
 
     /// <summary>Runs one command; false for quit.</summary>

@@ -14,8 +14,8 @@ public class homeScript : MonoBehaviour {
     void Start ()
     {
 	    coin = coin.GetComponent<Text>();
-        // audioSource is never assigned here, so the sound buttons need it set before use.
         soundObject = GameObject.Find("gameMusic");
+        audioSource = soundObject.GetComponent<AudioSource>();
 	}
 
     /// <summary>

@@ -29,6 +29,7 @@ static class Play
     public static string Text(string name) => GameObject.Find(name).GetComponent<UnityEngine.UI.Text>().text;
     public static bool On(string name) => GameObject.Find(name).GetComponent<Canvas>().enabled;
     public static float Fill(string name) => GameObject.Find(name).GetComponent<UnityEngine.UI.Image>().fillAmount;
-    public static bool Loaded(string scene) => Host.Screen().Contains("scene " + scene + "\n") || Host.Screen().Contains("scene " + scene + " (active)");
+    public static bool Loaded(string scene) => Host.Screen().Contains("scene " + scene + "\n") || Active() == scene;
+    public static string Active() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
     public static int Pref(string key) => PlayerPrefs.GetInt(key);
 }

@@ -52,6 +52,7 @@ namespace UnityEngine
         /// <summary>A fresh engine with no scenes; PlayerPrefs from the file named, or in memory.</summary>
         public static void Reset(string prefsFile = null)
         {
+            foreach (var scene in loaded) foreach (var g in scene.objects.ToList()) DestroyNow(g);
             registered.Clear(); loaded.Clear(); pending.Clear(); doomed.Clear(); timers.Clear(); routines.Clear();
             touching.Clear(); Errors.Clear(); Input.held.Clear();
             active = building = null; tapped = null; frame = 0; fixedTime = 0;
