@@ -50,7 +50,11 @@ public class MainScript : MonoBehaviour {
 	public Image life3;
 	
 	public static int pauseMaster = 1;
-    public static int gameScore;
+    /// <summary>
+    /// The one score of a round, held by mainScript, so that the bubbles' pops reach the level's
+    /// label and target.
+    /// </summary>
+    public static int gameScore { get { return mainScript.gameScore; } set { mainScript.gameScore = value; } }
     public static int gameCoins;
 	public static int speedreducer_;
     public static int bubblecrusher_;
@@ -178,9 +182,6 @@ levelArr = new int[20];
    }
    
    
-   // Clears the per-level coin and score keys so the level starts from zero.
-   PlayerPrefs.SetInt("coins" + getGameLevel2, 0);
-   PlayerPrefs.SetInt("score" + getGameLevel2, 0);
     
 	
    PlayerPrefs.GetInt("GetCoins");
@@ -220,6 +221,10 @@ levelArr = new int[20];
    }else{
 	    coinText.text = string.Empty;
    }
+   // Clears the per-level coin and score keys once the last score is shown, so the level starts
+   // from zero.
+   PlayerPrefs.SetInt("coins" + getGameLevel2, 0);
+   PlayerPrefs.SetInt("score" + getGameLevel2, 0);
 	
 
        score = getGameScore;
@@ -340,26 +345,38 @@ if (gift == 1){
 
 	
 
-	// Each value empties one more heart: 2 clears life1, 1 clears life2 and 0 clears life3.
-	// Earlier hearts stay empty only because nothing refills them.
+	// Hearts empty from the left: 2 clears life1, 1 clears life2 too and 0 all three; a life won
+	// back fills its heart again.
 	var liveShow = PlayerPrefs.GetInt("gameLifeHolder");
 	
 	 
+       if(liveShow == 3)
+    {
+        life1.fillAmount = 1;
+        life2.fillAmount = 1;
+        life3.fillAmount = 1;
+    }
        if(liveShow == 2)
     {
         life1.fillAmount = 0;
+        life2.fillAmount = 1;
+        life3.fillAmount = 1;
        
     }
 	
 	if(liveShow == 1)
     {
     
+   life1.fillAmount = 0;
    life2.fillAmount = 0;
+   life3.fillAmount = 1;
       
        
    }
      if(liveShow == 0)
     {
+      life1.fillAmount = 0;
+      life2.fillAmount = 0;
       life3.fillAmount = 0;
        
    }

@@ -59,9 +59,8 @@ public class levelManager5 : MonoBehaviour
         int i = Levels_.Length;
         j--;
         i--;
-        // Slot 0 is skipped here and stays 0, so on this screen the first lock is always shown and
-        // the first level never is.
-        for (int a = 1; a <= i; a++)
+        // Every slot reads its saved flag, the first one included.
+        for (int a = 0; a <= i; a++)
         {
             if (Levels_[a] != null)
             {

@@ -336,7 +336,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 21;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -347,7 +347,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 22;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -358,7 +358,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 23;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -369,7 +369,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 24;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -380,7 +380,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 25;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -391,7 +391,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 26;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -402,7 +402,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 27;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -413,7 +413,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 28;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -424,7 +424,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 29;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -435,7 +435,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 30;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -446,7 +446,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 31;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -457,7 +457,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 32;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -468,7 +468,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 33;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -479,7 +479,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 34;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -490,7 +490,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 35;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -501,7 +501,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 36;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -512,7 +512,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 37;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -523,7 +523,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 38;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -534,7 +534,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 39;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -545,7 +545,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 40;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -556,7 +556,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 41;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -567,7 +567,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 42;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -578,7 +578,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 43;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -589,7 +589,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 44;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -600,7 +600,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 45;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -611,7 +611,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 46;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -622,7 +622,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 47;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -633,7 +633,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 48;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -644,7 +644,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 49;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -655,7 +655,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 50;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -666,7 +666,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 51;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -677,7 +677,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 52;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -688,7 +688,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 53;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -699,7 +699,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 54;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -710,7 +710,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 55;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -721,7 +721,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 56;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -732,7 +732,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 57;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -743,7 +743,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 58;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -754,7 +754,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 59;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -765,7 +765,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 60;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -776,7 +776,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 61;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -787,7 +787,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 62;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -798,7 +798,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 63;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -809,7 +809,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 64;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -820,7 +820,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 65;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -831,7 +831,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 66;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -842,7 +842,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 67;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -853,7 +853,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 68;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -864,7 +864,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 69;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -875,7 +875,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 70;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -886,7 +886,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 71;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -897,7 +897,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 72;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -908,7 +908,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 73;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -919,7 +919,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 74;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -930,7 +930,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 75;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -941,7 +941,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 76;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -952,7 +952,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 77;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -963,7 +963,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 78;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -974,7 +974,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 79;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -985,7 +985,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 80;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -996,7 +996,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 81;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1007,7 +1007,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 82;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1018,7 +1018,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 83;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1029,7 +1029,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 84;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1040,7 +1040,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 85;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1051,7 +1051,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 86;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1062,7 +1062,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 87;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1073,7 +1073,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 88;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1084,7 +1084,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 89;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1095,7 +1095,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 90;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1106,7 +1106,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 91;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1117,7 +1117,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 92;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1128,7 +1128,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 93;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1139,7 +1139,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 94;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1150,7 +1150,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 95;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1161,7 +1161,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 96;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1172,7 +1172,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 97;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1183,7 +1183,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 98;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1194,7 +1194,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 99;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;
@@ -1205,7 +1205,7 @@ void OnMouseDown(){
 				PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 				PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 				loadNum = 1;
-				GameTargetManager.GameLevel = 20;
+				GameTargetManager.GameLevel = 100;
 				PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 				playSong();
 				break;

@@ -42,15 +42,15 @@ public class MakeBubbles : MonoBehaviour
     private void makeBubble()
     {
         Debug.Log("makeBubble");
-        // Integer Random.Range excludes its upper bound, so this yields -3 or -2. The negative
+        // Integer Random.Range excludes its upper bound, so this yields -3, -2 or -1. The negative
         // value picks the size, which keeps it apart from the colour indices 0 to 5 drawn below.
-        int num = Random.Range(-3, -1);
+        int num = Random.Range(-3, 0);
         if (num == -3)
         {
             Debug.Log("makeBubble if");
-            // The colour index runs from 0 to 5. A drawn colour whose flag is not 1 falls back to
+            // The colour index runs from 0 to 6. A drawn colour whose flag is not 1 falls back to
             // element 0, so a locked colour is never shown and a bubble still spawns.
-            num = Random.Range(0, 6);
+            num = Random.Range(0, 7);
             if (num == 0)
             {
                 GameObject gameObject = (GameObject)Instantiate(smallBubble[num], this.transform.position, this.transform.rotation);
@@ -90,7 +90,7 @@ public class MakeBubbles : MonoBehaviour
         if (num == -2)
         {
             Debug.Log("makeBubble if");
-            num = Random.Range(0, 6);
+            num = Random.Range(0, 7);
             if (num == 0)
             {
                 GameObject gameObject2 = (GameObject)Instantiate(mediumBubble[num], this.transform.position, this.transform.rotation);
@@ -128,7 +128,7 @@ public class MakeBubbles : MonoBehaviour
         if (num == -1)
         {
             Debug.Log("makeBubble if");
-            num = Random.Range(0, 6);
+            num = Random.Range(0, 7);
             if (num == 0)
             {
                 GameObject gameObject3 = (GameObject)Instantiate(largeBubble[num], this.transform.position, this.transform.rotation);

@@ -33,3 +33,33 @@ static class Play
     public static string Active() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
     public static int Pref(string key) => PlayerPrefs.GetInt(key);
 }
+
+/// <summary>Levels played from the pages, as a player gets there.</summary>
+static class Levels
+{
+    /// <summary>Home, the first page, a tap on level 1, and its 3 s wait: "main" with the target card up and time stopped.</summary>
+    public static void Start()
+    {
+        Play.Home();
+        powerUps.doubler = 0;
+        Play.Do("press controller.playGame", "wait 0.1", "tap b1(Clone)", "wait 3.5");
+    }
+
+    /// <summary>Start, the target card closed and the bubbles already on screen cleared.</summary>
+    public static void Playing()
+    {
+        Start();
+        Play.Do("press maincontroller.closetargetcanvas");
+        foreach (var b in Host.LiveComponents().OfType<Bubbles>()) Object.Destroy(b.gameObject);
+        Host.Run(0.02f);
+    }
+
+    public static MakeBubbles Creator(string name) => GameObject.Find(name + "(Clone)").GetComponent<MakeBubbles>();
+
+    /// <summary>A clone of the first prefab of that name among the creator's arrays, at a point.</summary>
+    public static GameObject Spawn(MakeBubbles creator, string name, float x = 6, float y = -2)
+    {
+        var prefab = creator.smallBubble.Concat(creator.mediumBubble).Concat(creator.largeBubble).First(p => p.name == name);
+        return Object.Instantiate(prefab, new Vector3(x, y, 0), Quaternion.identity);
+    }
+}
