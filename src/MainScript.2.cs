@@ -576,12 +576,15 @@ public void buyCoinPopUp(){
 	Bubbles.pauseMaster = 0;
 		controller3.pausebubbles = 0;
 	
-	// A life costs 200 coins. Below that, the buy-coin panel opens and the game stays frozen.
+	// A life costs 200 of the saved coins. Below that, the buy-coin panel opens and the game stays
+	// frozen.
+	gameCoins = PlayerPrefs.GetInt("allgamecoin");
 	if(gameCoins < 200){
 	Time.timeScale = 0f;	
 	buycoin.enabled = true;
 	}else{
 	gameCoins -= 200;	
+	PlayerPrefs.SetInt("allgamecoin", gameCoins);
 	// Buying restores all three lives through gameLifeHolder. The saved gameLife key is not
 	// changed.
 	PlayerPrefs.SetInt("gameLifeHolder", 3);
