@@ -201,6 +201,9 @@ public Image life3;
         freeScoreCanvas.enabled = false;
         Bubbles.pauseMaster = 1;
         Time.timeScale = 1;
+        // Clears the gift flag, as MainScript does where its offer closes, so Update stops freezing
+        // the round again.
+        gift = -1;
     }
     /// <summary>
     /// A saved best score of 0 (never set) is taken as a first launch and shows the how-to-play
