@@ -262,8 +262,8 @@ public class infinityScript : MonoBehaviour
         //the whole logic for all type of  popups
         playon.enabled = false;
         controller3.pausebubbles = 0;
-        // Reads the static gameCoins, not the saved "allgamecoin" value shown on screen; a
-        // continue costs 200.
+        // Reads the saved "allgamecoin" value shown on screen; a continue costs 200 of it.
+        gameCoins = PlayerPrefs.GetInt("allgamecoin");
         if (gameCoins < 200)
         {
             Debug.Log("less");
@@ -276,6 +276,7 @@ public class infinityScript : MonoBehaviour
         if (gameCoins >= 200)
         {
             gameCoins -= 200;
+            PlayerPrefs.SetInt("allgamecoin", gameCoins);
             Time.timeScale = 1;
             controller3.pausebubbles = 1;
         }
