@@ -11,18 +11,17 @@ namespace Holoville.HOTween
 {
     public enum EaseType { Linear }
 
-    public enum LoopType { Restart, Yoyo }
+    public enum LoopType { Yoyo }
 
     public class TweenParms
     {
         internal string property;
         internal object endValue;
         internal int loops = 1;
-        internal LoopType loopType;
 
         public TweenParms Prop(string propName, object endVal) { property = propName; endValue = endVal; return this; }
         public TweenParms Ease(EaseType easeType) => this;
-        public TweenParms Loops(int loops, LoopType loopType) { this.loops = loops; this.loopType = loopType; return this; }
+        public TweenParms Loops(int loops, LoopType loopType) { this.loops = loops; return this; }
     }
 
     public class Tweener
@@ -41,7 +40,7 @@ namespace Holoville.HOTween
             float cycles = elapsed / duration;
             bool over = parms.loops >= 0 && cycles >= parms.loops;
             if (over) cycles = parms.loops;
-            float t = parms.loopType == LoopType.Yoyo ? Mathf.PingPong(cycles, 1) : (over ? 1 : cycles % 1);
+            float t = Mathf.PingPong(cycles, 1);
             property.SetValue(target, Lerp(from, parms.endValue, t));
             return !over;
         }

@@ -119,8 +119,9 @@ namespace UnityEngine
 
         internal static void Open(string path)
         {
+            file = null;
+            DeleteAll();
             file = path;
-            values.Clear();
             if (path == null || !File.Exists(path)) return;
             foreach (var line in File.ReadAllLines(path))
             {
