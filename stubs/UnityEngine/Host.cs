@@ -24,8 +24,6 @@ namespace UnityEngine
         public static bool AdsOn = true;
         public static ShowResult AdResult = ShowResult.Finished;
         public static bool QuitRequested { get; internal set; }
-        /// <summary>Exceptions the scripts threw: logged and passed over, as the player does.</summary>
-        public static readonly List<string> Errors = new List<string>();
 
         internal sealed class SceneRecord
         {
@@ -54,7 +52,7 @@ namespace UnityEngine
         {
             foreach (var scene in loaded) foreach (var g in scene.objects.ToList()) DestroyNow(g);
             registered.Clear(); loaded.Clear(); pending.Clear(); doomed.Clear(); timers.Clear(); routines.Clear();
-            touching.Clear(); Errors.Clear(); Input.held.Clear();
+            touching.Clear(); Input.held.Clear();
             active = building = null; tapped = null; frame = 0; fixedTime = 0;
             Time.timeScale = 1; Time.time = 0; Time.deltaTime = 0; Time.realtimeSinceStartup = 0;
             AudioListener.volume = 1; Input.mouseDown = false;
@@ -214,9 +212,9 @@ namespace UnityEngine
             try { m.Invoke(c, m.GetParameters().Length == 0 ? null : args); }
             catch (TargetInvocationException e)
             {
+                // Logged and passed over, as the player does with a script's exception.
                 var inner = e.InnerException ?? e;
-                Errors.Add(c.GetType().Name + "." + message + ": " + inner.GetType().Name + ": " + inner.Message);
-                Debug.LogError(Errors[Errors.Count - 1] + "\n" + inner.StackTrace);
+                Debug.LogError(c.GetType().Name + "." + message + ": " + inner.GetType().Name + ": " + inner.Message + "\n" + inner.StackTrace);
             }
         }
 
