@@ -165,7 +165,9 @@ namespace UnityEngine
         static void FixedStepOnce()
         {
             foreach (var b in Live<Behaviour>()) if (Begin(b)) Send(b, "FixedUpdate");
-            foreach (var body in Live<Rigidbody2D>()) body.transform.position = body.transform.position + (Vector3)(body.velocity * FixedStep);
+            var bodies = Live<Rigidbody2D>();
+            foreach (var body in bodies) body.transform.position = body.transform.position + (Vector3)(body.velocity * FixedStep);
+            var withBody = new HashSet<GameObject>(bodies.Select(b => b.gameObject));
             foreach (var body in Live<Rigidbody>()) body.transform.position = body.transform.position + body.velocity * FixedStep;
             var colliders = Live<Collider2D>().Where(c => c.enabled).ToList();
             var now = new HashSet<(Collider2D, Collider2D)>();
@@ -173,7 +175,7 @@ namespace UnityEngine
                 for (int j = i + 1; j < colliders.Count; j++)
                 {
                     Collider2D a = colliders[i], b = colliders[j];
-                    if (a.gameObject == b.gameObject || (a.GetComponent<Rigidbody2D>() == null && b.GetComponent<Rigidbody2D>() == null) || !a.Overlaps(b)) continue;
+                    if (a.gameObject == b.gameObject || (!withBody.Contains(a.gameObject) && !withBody.Contains(b.gameObject)) || !a.Overlaps(b)) continue;
                     now.Add((a, b));
                     if (touching.Contains((a, b))) continue;
                     foreach (var c in a.gameObject.components.ToList()) if (!a.destroyed && !b.destroyed) Send(c, "OnTriggerEnter2D", b);
