@@ -244,9 +244,6 @@ namespace UnityEngine
             if (building == null && c.gameObject.scene != null) Awake(c);
         }
 
-        internal static Vector3 PositionOf(Object o) => (o as GameObject ?? (o as Component)?.gameObject)?.transform.position ?? Vector3.zero;
-        internal static Quaternion RotationOf(Object o) => (o as GameObject ?? (o as Component)?.gameObject)?.transform.rotation ?? Quaternion.identity;
-
         /// <summary>Instantiate: the object and its components with their fields, named "(Clone)", in the active scene.</summary>
         internal static Object Clone(Object original, Vector3 position, Quaternion rotation)
         {
@@ -303,7 +300,6 @@ namespace UnityEngine
         {
             WaitForSeconds _ => Time.time >= r.resumeTime - Epsilon,
             AsyncOperation op => op.isDone,
-            Coroutine inner => inner.stack.Count == 0,
             _ => frame >= r.resumeFrame,
         };
 

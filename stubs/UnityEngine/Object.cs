@@ -23,7 +23,6 @@ namespace UnityEngine
 
         internal Object CloneFields() => (Object)MemberwiseClone();
 
-        public static T Instantiate<T>(T original) where T : Object => Instantiate(original, Host.PositionOf(original), Host.RotationOf(original));
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
             if (IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");

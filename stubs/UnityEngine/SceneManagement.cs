@@ -16,7 +16,6 @@ namespace UnityEngine.SceneManagement
         /// <summary>Takes effect at the end of the frame.</summary>
         public static void LoadScene(string sceneName, LoadSceneMode mode) => Host.RequestLoad(sceneName, mode, 0);
         public static void LoadScene(int sceneBuildIndex) => Host.RequestLoad(Host.SceneName(sceneBuildIndex), LoadSceneMode.Single, 0);
-        public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode) => Host.RequestLoad(Host.SceneName(sceneBuildIndex), mode, 0);
         /// <summary>Like LoadScene, one frame later; isDone turns true then.</summary>
         public static AsyncOperation LoadSceneAsync(string sceneName) => LoadSceneAsync(sceneName, LoadSceneMode.Single);
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode) => Host.RequestLoad(sceneName, mode, 1);
