@@ -74,6 +74,7 @@ public class GameActions : MonoBehaviour
                     switch (name)
                     {
                         case "play":
+                            Time.timeScale = 1.0f;
                             GetComponent<AudioSource>().clip = buttonSound;
                             GetComponent<AudioSource>().PlayOneShot(buttonSound);
                             SceneManager.LoadScene("levels");

@@ -49,7 +49,10 @@ public class MainScript : MonoBehaviour {
 	public Image life2;
 	public Image life3;
 	
-	public static int pauseMaster = 1;
+    /// <summary>
+    /// The one pause flag of a round, held by Bubbles, so that a continue or unpause brings taps back.
+    /// </summary>
+	public static int pauseMaster { get { return Bubbles.pauseMaster; } set { Bubbles.pauseMaster = value; } }
     /// <summary>
     /// The one score of a round, held by mainScript, so that the bubbles' pops reach the level's
     /// label and target.
@@ -129,9 +132,11 @@ Debug.Log ("gift not active");
 void Start () {
 
 updateStopper = 0;
-// Both pause flags are reset here because they are static and keep their values from a previous
-// level.
+// Both pause flags, the doubler and the arcade's stage stop are reset here because they are static
+// and keep their values from a previous level or round.
 Bubbles.pauseMaster = 1;	
+global::powerUps.doubler = 0;
+mainScript.updateStopper = 0;
 gameover_ = 0;
 	
 var getGameLevel = PlayerPrefs.GetInt("gamelevel");

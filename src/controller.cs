@@ -58,6 +58,7 @@ public class controller : MonoBehaviour
     }
     public void Arcade()
     {
+        Time.timeScale = 1.0f;
         SceneManager.LoadScene("game");
     }
     public void Puzzle()
@@ -71,6 +72,7 @@ public class controller : MonoBehaviour
     }
     public void playGame()
     {
+        Time.timeScale = 1.0f;
         SceneManager.LoadScene("levels1");
     }
     //share

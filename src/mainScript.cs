@@ -90,7 +90,7 @@ public Image life3;
 
     /// <summary>
     /// Resets shared statics here because they outlive the scene; a reload would otherwise keep the
-    /// last run's speed and pause state.
+    /// last run's speed, pause state and stage stop.
     /// </summary>
     void Awake()
     {
@@ -102,6 +102,7 @@ public Image life3;
         Bubbles.pauseMaster = 1;
         MakeBubbles.interval = 1;
         powerUps.doubler = 0;
+        updateStopper = 0;
         cam = GetComponent<Camera>();
         cam.clearFlags = CameraClearFlags.SolidColor;
         // A t of 5 is clamped to 1 by Color.Lerp, so this is simply the second randomly picked

@@ -43,7 +43,7 @@ public class MakeBubbles : MonoBehaviour
     {
         Debug.Log("makeBubble");
         // Integer Random.Range excludes its upper bound, so this yields -3, -2 or -1. The negative
-        // value picks the size, which keeps it apart from the colour indices 0 to 5 drawn below.
+        // value picks the size, which keeps it apart from the colour indices 0 to 6 drawn below.
         int num = Random.Range(-3, 0);
         if (num == -3)
         {

@@ -109,4 +109,16 @@ public class ArcadeTests
         Assert.Equal(0, mainScript.updateStopper);
         Assert.NotEmpty(Host.LiveComponents().OfType<Bubbles>());
     }
+
+    [Fact]
+    public void LeavingDuringAStageChangeLeavesNoStopBehind()
+    {
+        Arcade(5);
+        mainScript.gameScore = 10;
+        Play.Do("wait 1", "press mainScript.pause", "wait 0.1", "press controller4.replay", "wait 1");
+        Assert.NotEmpty(Host.LiveComponents().OfType<Bubbles>());
+        mainScript.gameScore = 10;
+        Play.Do("wait 1", "press mainScript.pause", "wait 0.1", "press controller4.levelpage", "wait 0.1", "tap b1(Clone)", "wait 3.5", "press maincontroller.closetargetcanvas", "wait 1");
+        Assert.NotEmpty(Host.LiveComponents().OfType<Bubbles>());
+    }
 }

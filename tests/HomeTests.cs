@@ -69,6 +69,16 @@ public class HomeTests
     }
 
     [Fact]
+    public void LevelsStartTimeAgainAfterTheHoldLine()
+    {
+        Play.Home();
+        Play.Do("wait 25");
+        Assert.Equal(0, Time.timeScale);
+        Play.Do("press controller.playGame", "wait 0.1", "tap b1(Clone)", "wait 4");
+        Assert.Equal("main", Play.Active());
+    }
+
+    [Fact]
     public void MenusOpenTheirScenes()
     {
         (string press, string scene)[] menus =

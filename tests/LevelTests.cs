@@ -199,6 +199,18 @@ public class LevelTests
     }
 
     [Fact]
+    public void DoublerEndsWithItsLevel()
+    {
+        Levels.Playing();
+        Levels.Spawn(Levels.Creator("PowerUpsCreator"), "bubbledoubler");
+        Play.Do("tap bubbledoubler(Clone)");
+        Levels.Playing();
+        Levels.Spawn(Levels.Creator("BubbleCreator"), "sm1");
+        Play.Do("tap sm1(Clone)");
+        Assert.Equal(1, MainScript.gameScore);
+    }
+
+    [Fact]
     public void NoTapCountsWhilePaused()
     {
         Levels.Playing();

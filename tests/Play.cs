@@ -41,7 +41,6 @@ static class Levels
     public static void Start()
     {
         Play.Home();
-        powerUps.doubler = 0;
         Play.Do("press controller.playGame", "wait 0.1", "tap b1(Clone)", "wait 3.5");
     }
 
