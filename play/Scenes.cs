@@ -27,7 +27,8 @@ public static class Scenes
         Host.Register("gameover", GameOver);
         Host.Register("watchads", () => Script<gameoverScript>(new GameObject("gameoverScript")));
         Host.Register("win", Win);
-        foreach (var empty in new[] { "showads", "shop", "settings", "memory" }) Host.Register(empty, () => { });
+        foreach (var plain in new[] { "showads", "settings", "memory" }) Host.Register(plain, () => WayBack());
+        Host.Register("shop", () => WayBack("addMoreBtn"));
     }
 
     static void Home()
@@ -207,11 +208,10 @@ public static class Scenes
     static void Level()
     {
         var b = BubblePrefabs();
-        var gift = Body(Host.Prefab("giftbubble"));
+        var gift = At(Body(Host.Prefab("giftbubble")), 4, -5);
         var giftScript = Script<giftScript>(gift);
         giftScript.bubbleAnim1 = giftScript.bubbleAnimGold1 = b.burst;
         giftScript.bubbleAnim2 = giftScript.bubbleAnimGold2 = b.drift;
-        var giftBubbles = new[] { gift, gift, gift, gift, gift, gift, gift };
         var level = new GameObject("MainScript");
         level.AddComponent<AudioSource>();
         var main = Script<MainScript>(level);
@@ -219,17 +219,22 @@ public static class Scenes
         main.PowerUpsCreator = b.powerUpsCreator;
         main.MakeFirstBubbles = b.firstBubbles;
         main.BubbleCoinCreator = b.coinCreator;
-        main.giftCreator = Creator("giftCreator", 4, giftBubbles, giftBubbles, giftBubbles);
+        main.giftCreator = gift;
         main.bubbleAnim = b.burst;
-        Script<maincontroller>(new GameObject("maincontroller"));
+        // The level's overlays are MainScript's canvases, one each.
+        var overlays = new GameObject("maincontroller").AddComponent<maincontroller>();
+        overlays.targetcanvas = main.TargetBoard;
+        overlays.howtoplaycanvas = main.HowToPlay;
+        overlays.scoreboard = main.scoreboard;
+        overlays.pauseandguideCanvas = main.pauseandguide;
+        Fill(overlays);
         TopLines();
     }
 
     static void Game()
     {
         var b = BubblePrefabs();
-        var gift = Bubble(b, "bubblegift");
-        var giftBubbles = new[] { gift, gift, gift, gift, gift, gift, gift };
+        var gift = At(Bubble(b, "bubblegift"), 4, -5);
         var camera = At(new GameObject("Main Camera"), 0, 0);
         camera.AddComponent<Camera>();
         var arcade = camera.AddComponent<mainScript>();
@@ -237,7 +242,7 @@ public static class Scenes
         arcade.BubbleCreator = b.bubbleCreator;
         arcade.PowerUpsCreator = b.powerUpsCreator;
         arcade.BubbleCoinCreator = b.coinCreator;
-        arcade.giftCreator = Creator("giftCreator", 4, giftBubbles, giftBubbles, giftBubbles);
+        arcade.giftCreator = gift;
         Fill(arcade);
         TopLines();
     }
@@ -277,6 +282,14 @@ public static class Scenes
     {
         Script<gameoverScript>(new GameObject("gameoverScript"));
         WorldButtons(new GameObject("GameActions"));
+    }
+
+    /// <summary>The scenes with no script of the game: a "back" button home, and the shop's addMoreBtn.</summary>
+    static void WayBack(params string[] more)
+    {
+        WorldButtons(new GameObject("GameActions"));
+        Button("back", 20, 4);
+        for (int i = 0; i < more.Length; i++) Button(more[i], 24 + 4 * i, 4);
     }
 
     static void Win()

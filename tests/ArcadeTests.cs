@@ -54,7 +54,7 @@ public class ArcadeTests
         Assert.Equal(0, Play.Fill("life1"));
         Assert.Equal(1, Play.Fill("life2"));
 
-        Levels.Spawn(Play.Find<mainScript>().giftCreator.GetComponent<MakeBubbles>(), "bubblegift");
+        Object.Instantiate(Play.Find<mainScript>().giftCreator, new Vector3(6, -2, 0), Quaternion.identity);
         Play.Do("tap bubblegift(Clone)", "wait 0.02");
         Assert.True(Play.On("showAds"));
         Assert.Equal(0, Time.timeScale);

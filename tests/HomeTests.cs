@@ -124,6 +124,20 @@ public class HomeTests
     }
 
     [Fact]
+    public void WayBackFromTheScenesWithNoScript()
+    {
+        Play.Home();
+        Play.Do("tap settings", "wait 0.1", "tap back", "wait 0.1");
+        Assert.Equal("home", Play.Active());
+        foreach (var (ad, scene) in new[] { ("off", "home"), ("on", "showads") })
+        {
+            Play.Home();
+            Play.Do("ad " + ad, "press controller.shopBtn", "wait 0.1", "tap addMoreBtn", "wait 0.1");
+            Assert.Equal(scene, Play.Active());
+        }
+    }
+
+    [Fact]
     public void AndroidKeysOpenTheCloseGamePanel()
     {
         Play.Home(android: true);

@@ -75,6 +75,7 @@ public class LevelTests
         Host.Run(0.3f);
         Assert.Equal(0, Time.timeScale);
         Play.Do("press maincontroller.closetargetcanvas");
+        Assert.False(Play.On("TargetBoard"));
         Assert.Equal(1, Time.timeScale);
         var creator = Levels.Creator("BubbleCreator");
         var seen = new HashSet<string>();
@@ -245,13 +246,13 @@ public class LevelTests
     {
         Levels.Start();
         Play.Do("press maincontroller.guide");
-        Assert.True(Play.On("howtoplaycanvas"));
+        Assert.True(Play.On("HowToPlay"));
         Assert.Equal(0, Bubbles.pauseMaster);
         Play.Do("press maincontroller.hidehowtobtn");
-        Assert.False(Play.On("howtoplaycanvas"));
+        Assert.False(Play.On("HowToPlay"));
         Assert.Equal(1, Bubbles.pauseMaster);
         Play.Do("press maincontroller.closetargetcanvas");
-        Assert.False(Play.On("targetcanvas"));
+        Assert.False(Play.On("TargetBoard"));
         Play.Do("press maincontroller.showSetting");
         Assert.True(Play.On("Settings"));
         Assert.Equal(0, Time.timeScale);

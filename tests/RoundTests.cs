@@ -46,7 +46,7 @@ public class RoundTests
     {
         Play.Home();
         Play.Do("ad off", "press controller.playGame", "wait 0.1", "tap b1(Clone)", "wait 4");
-        Assert.Null(GameObject.Find("giftCreator(Clone)"));
+        Assert.Null(GameObject.Find("giftbubble(Clone)"));
     }
 
     [Fact]
