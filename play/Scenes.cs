@@ -27,8 +27,9 @@ public static class Scenes
         Host.Register("gameover", GameOver);
         Host.Register("watchads", () => Script<gameoverScript>(new GameObject("gameoverScript")));
         Host.Register("win", Win);
-        foreach (var plain in new[] { "showads", "settings", "memory" }) Host.Register(plain, () => WayBack());
-        Host.Register("shop", () => WayBack("addMoreBtn"));
+        // A row of their own, since the shop opens over home.
+        foreach (var plain in new[] { "showads", "settings", "memory" }) Host.Register(plain, () => WorldButtons(4, "back"));
+        Host.Register("shop", () => WorldButtons(4, "back", "addMoreBtn"));
     }
 
     static void Home()
@@ -41,7 +42,7 @@ public static class Scenes
         Script<buttonNavigator>(menu);
         Script<homeScript>(new GameObject("homeScript"));
         new GameObject("gameMusic").AddComponent<AudioSource>().clip = new AudioClip { name = "music" };
-        WorldButtons(new GameObject("GameActions"), "play", "settings", "quit", "facebook", "twitter");
+        WorldButtons(0, "play", "settings", "quit", "facebook", "twitter");
         // The rising bubble reaches the hold line after about 20 s; the Shaker bobs a bubble of its own,
         // since a tween that sets the position would hold a rising bubble in place.
         var rising = At(new GameObject("homeBubble"), -6, -6);
@@ -281,30 +282,23 @@ public static class Scenes
     static void GameOver()
     {
         Script<gameoverScript>(new GameObject("gameoverScript"));
-        WorldButtons(new GameObject("GameActions"));
-    }
-
-    /// <summary>The scenes with no script of the game: a "back" button home, and the shop's addMoreBtn.</summary>
-    static void WayBack(params string[] more)
-    {
-        WorldButtons(new GameObject("GameActions"));
-        Button("back", 20, 4);
-        for (int i = 0; i < more.Length; i++) Button(more[i], 24 + 4 * i, 4);
+        WorldButtons(0);
     }
 
     static void Win()
     {
         Script<winScript>(new GameObject("winScript"));
-        WorldButtons(new GameObject("GameActions"), "nextlevel", "home", "replay");
+        WorldButtons(0, "nextlevel", "home", "replay");
     }
 
-    /// <summary>GameActions taps through Camera.main, so its scene has one; the buttons stand in a row.</summary>
-    static void WorldButtons(GameObject actions, params string[] buttons)
+    /// <summary>GameActions taps through Camera.main, so its scene has one; the buttons stand in a row at that height.</summary>
+    static void WorldButtons(float row, params string[] buttons)
     {
+        var actions = new GameObject("GameActions");
         actions.AddComponent<AudioSource>();
         Script<GameActions>(actions);
         if (GameObject.Find("Main Camera") == null) new GameObject("Main Camera").AddComponent<Camera>();
-        for (int i = 0; i < buttons.Length; i++) Button(buttons[i], 20 + 4 * i, 0);
+        for (int i = 0; i < buttons.Length; i++) Button(buttons[i], 20 + 4 * i, row);
     }
 
     static void Button(string name, float x, float y)

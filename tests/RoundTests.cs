@@ -125,14 +125,15 @@ public class RoundTests
     public void AdAfterGameOverRefillsLives(string result, bool resumes)
     {
         Levels.Playing();
-        for (int i = 0; i < 4; i++) Levels.Spawn(Levels.Creator("BubbleCreator"), "sm1", 3 * i - 6, 4.2f);
+        var creator = Levels.Creator("BubbleCreator");
+        for (int i = 0; i < 4; i++) Levels.Spawn(creator, "sm1", 3 * i - 6, 4.2f);
         Play.Do("wait 0.2");
         Assert.True(Play.Loaded("watchads"));
         Play.Do("press MainScript.exitGame", "wait 0.1", "ad " + result, "press GameActions.IsAdsReady", "wait 0.1");
         Assert.Equal(!resumes, Play.Loaded("gameover"));
         Assert.Equal(resumes ? 1 : 0, Time.timeScale);
         Assert.Equal(resumes ? 3 : 0, Play.Pref("gameLifeHolder"));
-        Levels.Spawn(Levels.Creator("BubbleCreator"), "sm2");
+        Levels.Spawn(creator, "sm2");
         Play.Do("tap sm2(Clone)");
         Assert.Equal(resumes ? 1 : 0, MainScript.gameScore);
     }
