@@ -6,7 +6,8 @@ using UnityEngine;
 public class powerUps : MonoBehaviour
 {
     /// <summary>
-    /// 1 while small pops count double; mainScript clears it.
+    /// 1 while small pops count double; mainScript clears it, and each level or arcade round starts
+    /// with it cleared.
     /// </summary>
     public static int doubler;
 }
