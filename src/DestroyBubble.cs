@@ -53,13 +53,15 @@ public class DestroyBubble : MonoBehaviour
             {
                 Debug.Log(col.gameObject.name);
                 // At zero lives the round freezes and the ad offer loads over it; the bubble that
-                // got through is still destroyed.
+                // got through is still destroyed. Bubbles that reach the line in the same step find
+                // time already stopped and load no second offer.
                 if (gameLife == 0)
                 {
+                    bool running = Time.timeScale != 0.0f;
                     Time.timeScale = 0.0f;
                     Bubbles.pauseMaster = 0;
                     Debug.Log("hello");
-                    SceneManager.LoadSceneAsync("watchads", LoadSceneMode.Additive);//load game over scene while playing the game
+                    if (running) SceneManager.LoadSceneAsync("watchads", LoadSceneMode.Additive);//load game over scene while playing the game
                 }
                 else
                 {

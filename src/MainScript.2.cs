@@ -177,11 +177,10 @@ levelArr = new int[20];
    
    PlayerPrefs.GetInt("score");
    
-   // Compares the unsuffixed "score" key but writes the static score field, which at this point
-   // still holds the previous level's target.
+   // Keeps the unsuffixed "score" key as the level's best when it is higher.
    if(getBestScore < (PlayerPrefs.GetInt("score")))
    {
-       PlayerPrefs.SetInt("best" + getGameLevel2, score);
+       PlayerPrefs.SetInt("best" + getGameLevel2, PlayerPrefs.GetInt("score"));
        
        
    }
@@ -481,14 +480,14 @@ public void showGiftAds () {
 	Debug.Log("got here");
 	
 	if (Advertisement.IsReady ("rewardedVideo")) {
-		// The game is frozen while the ad plays; HandleShowResult keeps it frozen whatever the
-		// result, and clearAllCanvas resumes it.
+		// The game is frozen while the ad plays; a finished ad keeps it frozen under its gift
+		// panel, whose clearAllCanvas resumes it. With no gift to show, clearAllCanvas runs at once.
 		Time.timeScale = 0f;
 		
 		var options = new ShowOptions { resultCallback = HandleShowResult };
 		Advertisement.Show ("rewardedVideo", options);
 	}else{
-		Time.timeScale = 1f;
+		clearAllCanvas();
 	}
 }
 
@@ -550,11 +549,11 @@ void HandleShowResult (ShowResult result) {
 		break;
 	case ShowResult.Skipped:
 		Debug.Log ("The ad was skipped before reaching the end.");
-		Time.timeScale = 0f;
+		clearAllCanvas();
 		break;
 	case ShowResult.Failed:
 		Debug.LogError ("The ad failed to be shown.");
-		Time.timeScale = 0f;
+		clearAllCanvas();
 		break;
 	}
 }

@@ -38,6 +38,8 @@ public class gameoverScript : MonoBehaviour {
 	public void replay()
 	{
         Debug.Log("got here");
+        // The arcade does not start time itself, so a round frozen at game over would reload frozen.
+        Time.timeScale = 1.0f;
 
 		if(Advertisement.IsReady("rewardedVideo"))
         {                    

@@ -7,8 +7,7 @@ public class levelScript : MonoBehaviour {
 
 	/// <summary>
 	/// Static, so one value is shared by every levelScript and survives scene loads. Setting it to
-	/// 1 from any button, or from runNextLevel, makes every active levelScript's Update start the
-	/// delayed load of "main".
+	/// 1 from any button makes every active levelScript's Update start the delayed load of "main".
 	/// </summary>
 	public static int loadNum = 0;
 	/// <summary>
@@ -1287,9 +1286,8 @@ case ("replay"):
 }
 	/// <summary>
 	/// Static entry point that takes a button name instead of a tap. With no instance it plays no
-	/// sound. It sets loadNum = 1 for the level cases, and because loadNum is static, a
-	/// levelScript's Update can still pick it up and start the delayed load. It only covers levels
-	/// 1 to 20.
+	/// sound. The level cases set loadNum = 1 as a tap does, but "main" is loaded at once at the end
+	/// and loadNum is cleared there. It only covers levels 1 to 20.
 	/// </summary>
 	public static void runNextLevel(string obj)
 	{
@@ -1304,7 +1302,7 @@ case ("replay"):
 		// same level.
 		case "b1(Clone)":
 			GameTargetManager.GetCoins = 20;
-			GameTargetManager.GetPoints = 5;
+			GameTargetManager.GetPoints = 50;
 			PlayerPrefs.SetInt ("gameLife", 3);
 			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
 			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
@@ -1508,17 +1506,18 @@ case ("replay"):
 
 
 		// Same non-level handling as OnMouseDown, so passing "back", "home", "replay", "unpause"
-		// or "pause(Clone)" behaves like tapping that button.
+		// or "pause(Clone)" behaves like tapping that button; all but "replay" end here, before
+		// "main" is loaded below.
 		switch (obj)
 		{
 		case ("back"):
 			SceneManager.LoadScene ("home");
 
-			break;
+			return;
 		case ("home"):
 			SceneManager.LoadScene ("home");
 
-			break;
+			return;
 		case ("replay"):
 					int currentGameLevel1 = PlayerPrefs.GetInt("gamelevel");
 					PlayerPrefs.SetInt("coins"+currentGameLevel1,0);
@@ -1531,7 +1530,7 @@ case ("replay"):
 			Time.timeScale = 1;
 			Bubbles.pauseMaster = 1;
 			SceneManager.UnloadSceneAsync ("paused");
-			break;
+			return;
 		}
 		// Same guard as in OnMouseDown: a pause applies only while pauseMaster is 1.
 		if (Bubbles.pauseMaster == 1)
@@ -1543,7 +1542,7 @@ case ("replay"):
 				Bubbles.pauseMaster = 0;
 				SceneManager.LoadScene ("paused", LoadSceneMode.Additive);
 				Debug.Log ("paused");
-				break;
+				return;
 
 			}
 		}
@@ -1562,8 +1561,10 @@ case ("replay"):
 			break;
 		}
 
-		// Reached for every obj, including names matched by no case, so "main" is loaded here
-		// straight away without the 3-second delay.
+		// Reached for every level name and "replay", and for names matched by no case, so "main"
+		// is loaded here straight away without the 3-second delay; loadNum goes back to 0, so no
+		// levelScript starts that load again.
+		loadNum = 0;
 		SceneManager.LoadScene ("main");
 	}
 	/// <summary>

@@ -84,7 +84,7 @@ public Image life3;
     /// </summary>
     public float changer = 1;
     /// <summary>
-    /// Points per stage step: stage n ends when gameScore reaches 10 * n.
+    /// Points per stage step: stage n ends when gameScore reaches 10 * n * n.
     /// </summary>
     private int dividen = 10;
 
@@ -235,6 +235,8 @@ public Image life3;
 private void clearDoubler()
 {
     powerUps.doubler = 0;
+    // The clears queued after this one would cut short the next doubler.
+    CancelInvoke("clearDoubler");
 }
     /// <summary>
     /// Most of this body is repeated in FixedUpdate, so changes here usually need to be copied
@@ -245,7 +247,7 @@ private void clearDoubler()
         if(powerUps.doubler == 1)
         {
             // Schedules a clear 3 s later; since this runs every frame while the doubler is 1,
-            // several clears get queued.
+            // several clears get queued, and the first to run cancels the rest.
             InvokeRepeating("clearDoubler",3f,0);
         }
 
@@ -279,8 +281,8 @@ private void clearDoubler()
             }
         }
 
-        // The condition holds on reaching exactly 10 * stage points; the stage then increments, so
-        // the next target is 10 * (stage + 1) divided by the new stage.
+        // The condition holds from 10 * stage * stage points (10, 40, 90...); the stage then
+        // increments, and the goal shown is the new stage's.
         if(changer == checker)
         {
             PlayerPrefs.SetInt("stage", (int)changer);
@@ -291,7 +293,7 @@ private void clearDoubler()
             InvokeRepeating("changeBgColor",4f, 0);
             stageText.text = "Stage " + (int)changer;
             BigstageText.text = "Stage " + (int)changer;
-            instruction.text = "Get " + ((int)changer * 10) + " Bubbles";  
+            instruction.text = "Get " + ((int)changer * (int)changer * 10) + " Bubbles";  
             // The bubble spawner is recreated so the new stage starts from a fresh spawner.
             Destroy(bubblesCreator_);
 
@@ -376,8 +378,8 @@ private void clearDoubler()
     }
 
     /// <summary>
-    /// Runs on the physics tick, so the stage check can fire here as well; speed rises by 0.15 here
-    /// against 0.25 in Update.
+    /// Runs on the physics tick, so the stage check can fire here as well; speed rises by 0.25, as
+    /// in Update.
     /// </summary>
     void FixedUpdate()
     {
@@ -441,13 +443,13 @@ private void clearDoubler()
         {
             PlayerPrefs.SetInt("stage", (int)changer);
             changer += 1;
-            Bubbles.speed += .15f; 
+            Bubbles.speed += .25f; 
             Invoke("showInfo", 2f);
             updateStopper = 1;
             InvokeRepeating("changeBgColor",4f, 0);
             stageText.text = "Stage " + (int)changer;
             BigstageText.text = "Stage " + (int)changer;
-            instruction.text = "Get " + ((int)changer * 10) + " Bubbles";  
+            instruction.text = "Get " + ((int)changer * (int)changer * 10) + " Bubbles";  
             Destroy(bubblesCreator_);
 
             bubblesCreator_ = Instantiate(BubbleCreator, BubbleCreator.transform.position, BubbleCreator.transform.rotation) as GameObject;          

@@ -96,8 +96,8 @@ public void hidehowtobtn()
     // This runs whatever the branch above did, so pauseMaster always ends at 1 on exit.
     Bubbles.pauseMaster = 1;
        
-// hideSettings sets timeScale back to 1, so time resumes here even when closedTarget is not 1.
-hideSettings();
+// Settings are hidden without hideSettings, which would start time before the target panel is closed.
+Settings.enabled = false;
 
 }
 public void hidehowtobtn2()

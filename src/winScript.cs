@@ -345,6 +345,8 @@ stageText.text = "Stage " + storedleve;
             Advertisement.Show("rewardedVideo",options);
     }
 	else {
+		  Time.timeScale = 1;
+        	Bubbles.pauseMaster = 1;
 		  SceneManager.LoadScene("game");
 	}
 		

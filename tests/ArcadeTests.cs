@@ -38,7 +38,7 @@ public class ArcadeTests
         Play.Do("tap sm1(Clone)", "wait 0.02");
         Assert.Equal("Stage 2", Play.Text("stageText"));
         Assert.Equal("Stage 2", Play.Text("BigstageText"));
-        Assert.Equal("Get 20 Bubbles", Play.Text("instruction"));
+        Assert.Equal("Get 40 Bubbles", Play.Text("instruction"));
         Assert.Equal(1, Bubbles.speed);
         Assert.Equal(10, Play.Pref("bbscore"));
         Assert.Equal("10", Play.Text("scores"));
@@ -68,6 +68,9 @@ public class ArcadeTests
         Assert.Equal(1, powerUps.doubler);
         Host.Run(0.2f);
         Assert.Equal(0, powerUps.doubler);
+        Levels.Spawn(Play.Find<mainScript>().PowerUpsCreator.GetComponent<MakeBubbles>(), "bubbledoubler");
+        Play.Do("tap bubbledoubler(Clone)", "wait 2.9");
+        Assert.Equal(1, powerUps.doubler);
 
         Play.Do("press mainScript.pause", "wait 0.1");
         Assert.True(Play.Loaded("paused"));
@@ -92,7 +95,7 @@ public class ArcadeTests
         mainScript.gameScore = points;
         Host.Run(0.02f);
         Assert.Equal(stage + 1, arcade.changer);
-        Assert.Equal("Get " + (stage + 1) * 10 + " Bubbles", Play.Text("instruction"));
+        Assert.Equal("Get " + (stage + 1) * (stage + 1) * 10 + " Bubbles", Play.Text("instruction"));
     }
 
     [Fact]

@@ -31,14 +31,16 @@ public class RoundTests
     [Theory]
     [InlineData("Skipped")]
     [InlineData("Failed")]
-    public void GiftAdNotFinishedGivesNothing(string result)
+    [InlineData("off")]
+    public void GiftAdNotFinishedGivesNothingAndResumes(string result)
     {
         Levels.Playing();
         Play.Do("ad " + result, "wait 0.2", "tap giftbubble(Clone)", "wait 0.02", "press MainScript.PlayGiftAds", "wait 0.02");
         Assert.Equal(0, giftKeys.Sum(Play.Pref));
         Assert.Equal(0, giftPanels.Count(Play.On));
-        Play.Do("press MainScript.clearAllCanvas", "wait 0.02");
+        Assert.True(Play.On("pauseandguide"));
         Assert.Equal(1, Time.timeScale);
+        Assert.Equal(1, Bubbles.pauseMaster);
     }
 
     [Fact]
@@ -116,6 +118,18 @@ public class RoundTests
         Levels.Playing();
         Play.Do("press MainScript.exitGame", "wait 0.1", "ad off", "press gameoverScript.home", "wait 0.1");
         Assert.Equal("home", Play.Active());
+
+        PlayerPrefs.SetInt("bestscore", 5);
+        Play.Do("press controller.Arcade", "wait 0.1");
+        PlayerPrefs.SetInt("gameLifeHolder", 0);
+        var arcade = Play.Find<mainScript>().BubbleCreator.GetComponent<MakeBubbles>();
+        Levels.Spawn(arcade, "sm1", -3, 4.2f);
+        Levels.Spawn(arcade, "sm1", 3, 4.2f);
+        Host.Run(0.2f);
+        Assert.Single(Host.Screen().Split('\n'), l => l == "scene watchads");
+        Play.Do("press gameoverScript.replay", "wait 0.1");
+        Assert.Equal("game", Play.Active());
+        Assert.Equal(1, Time.timeScale);
     }
 
     [Theory]
@@ -196,6 +210,13 @@ public class RoundTests
         Assert.Equal("main", Play.Active());
         Assert.Equal(4, Play.Pref("gamelevel"));
         Assert.Equal(120, Play.Pref("GetPoints"));
+        Play.Do("press maincontroller.pause", "wait 0.1", "press controller4.levelpage", "wait 4");
+        Assert.Equal("levels1", Play.Active());
+
+        Win(1, 30, 0);
+        Play.Do("ad off", "press winScript.restart", "wait 0.1");
+        Assert.Equal("game", Play.Active());
+        Assert.Equal(1, Time.timeScale);
     }
 
     [Theory]

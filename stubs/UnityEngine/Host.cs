@@ -152,7 +152,7 @@ namespace UnityEngine
             foreach (var t in timers.ToList())
             {
                 if (t.owner.destroyed || t.owner.owner.destroyed) { timers.Remove(t); continue; }
-                if (t.due > Time.time + Epsilon) continue;
+                if (t.due > Time.time + Epsilon || !timers.Contains(t)) continue;
                 if (t.rate > 0) t.due += t.rate; else timers.Remove(t);
                 if (Method(t.owner.GetType(), t.method) == null) Debug.LogError("Trying to Invoke method: " + t.owner.GetType().Name + "." + t.method + " couldn't be called.");
                 else Send(t.owner, t.method);
@@ -286,6 +286,9 @@ namespace UnityEngine
 
         internal static void AddInvoke(MonoBehaviour owner, string method, float time, float rate) =>
             timers.Add(new Timer { owner = owner, method = method, due = Time.time + time, rate = rate });
+
+        internal static void CancelInvoke(MonoBehaviour owner, string method) =>
+            timers.RemoveAll(t => t.owner == owner && t.method == method);
 
         internal static Coroutine StartRoutine(MonoBehaviour owner, IEnumerator routine)
         {

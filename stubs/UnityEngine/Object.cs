@@ -130,6 +130,8 @@ namespace UnityEngine
         public void Invoke(string methodName, float time) => Host.AddInvoke(this, methodName, time, -1);
         /// <summary>Calls the named method after time scaled seconds, then every repeatRate seconds; a rate of 0 calls it once.</summary>
         public void InvokeRepeating(string methodName, float time, float repeatRate) => Host.AddInvoke(this, methodName, time, repeatRate);
+        /// <summary>Drops this behaviour's pending calls of the named method.</summary>
+        public void CancelInvoke(string methodName) => Host.CancelInvoke(this, methodName);
         /// <summary>Runs the routine to its first yield now; the frame loop resumes it.</summary>
         public Coroutine StartCoroutine(IEnumerator routine) => Host.StartRoutine(this, routine);
     }
