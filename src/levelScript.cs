@@ -1287,7 +1287,7 @@ case ("replay"):
 	/// <summary>
 	/// Static entry point that takes a button name instead of a tap. With no instance it plays no
 	/// sound. The level cases set loadNum = 1 as a tap does, but "main" is loaded at once at the end
-	/// and loadNum is cleared there. It only covers levels 1 to 20.
+	/// and loadNum is cleared there. It covers levels 1 to 100, with the targets a tap stores.
 	/// </summary>
 	public static void runNextLevel(string obj)
 	{
@@ -1500,6 +1500,806 @@ case ("replay"):
 			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
 			loadNum = 1;
 			GameTargetManager.GameLevel = 20;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b21(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 1000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 21;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b22(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 1300;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 22;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b23(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 1500;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 23;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b24(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 1700;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 24;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b25(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 1900;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 25;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b26(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 2500;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 26;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b27(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 3000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 27;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b28(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 3500;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 28;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b29(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 4000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 29;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b30(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 4500;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 30;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b31(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 5000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 31;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b32(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 5500;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 32;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b33(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 6000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 33;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b34(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 6500;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 34;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b35(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 7000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 35;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b36(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 7500;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 36;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b37(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 8000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 37;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b38(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 8500;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 38;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b39(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 9000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 39;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b40(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 10000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 40;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b41(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 11000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 41;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b42(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 12000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 42;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b43(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 13000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 43;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b44(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 250;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 44;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b45(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 14000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 45;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b46(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 15000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 46;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b47(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 17000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 47;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b48(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 18000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 48;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b49(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 19000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 49;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b50(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 20000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 50;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b51(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 22000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 51;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b52(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 25000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 52;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b53(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 27000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 53;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b54(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 28000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 54;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b55(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 30000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 55;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b56(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 35000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 56;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b57(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 40000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 57;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b58(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 42000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 58;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b59(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 45000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 59;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b60(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 50000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 60;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b61(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 52000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 61;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b62(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 54000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 62;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b63(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 56000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 63;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b64(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 60000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 64;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b65(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 65000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 65;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b66(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 67000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 66;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b67(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 69000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 67;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b68(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 72000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 68;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b69(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 75000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 69;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b70(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 80000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 70;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b71(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 85000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 71;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b72(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 87000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 72;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b73(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 90000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 73;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b74(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 100000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 74;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b75(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 125000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 75;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b76(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 150000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 76;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b77(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 175000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 77;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b78(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 180000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 78;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b79(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 185000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 79;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b80(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 190000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 80;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b81(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 200000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 81;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b82(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 250000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 82;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b83(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 270000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 83;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b84(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 300000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 84;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b85(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 350000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 85;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b86(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 400000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 86;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b87(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 425000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 87;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b88(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 450000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 88;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b89(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 500000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 89;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b90(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 600000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 90;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b91(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 650000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 91;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b92(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 700000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 92;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b93(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 750000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 93;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b94(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 850000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 94;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b95(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 950000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 95;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b96(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 1050000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 96;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b97(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 1500000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 97;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b98(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 1750000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 98;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b99(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 2000000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 99;
+			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
+			break;
+		case "b100(Clone)":
+			GameTargetManager.GetCoins = 150;
+			GameTargetManager.GetPoints = 2500000;
+			PlayerPrefs.SetInt ("gameLife", 3);
+			PlayerPrefs.SetInt ("GetCoins", GameTargetManager.GetCoins);
+			PlayerPrefs.SetInt ("GetPoints", GameTargetManager.GetPoints);
+			loadNum = 1;
+			GameTargetManager.GameLevel = 100;
 			PlayerPrefs.SetInt ("gamelevel", GameTargetManager.GameLevel);
 			break;
 		}

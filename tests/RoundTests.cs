@@ -177,7 +177,7 @@ public class RoundTests
         PlayerPrefs.SetInt("bestscore", best);
         PlayerPrefs.SetInt("stage", 4);
         PlayerPrefs.SetInt("allgamecoin", 5);
-        PlayerPrefs.SetInt("gamelevel", 3);
+        PlayerPrefs.SetInt("gamelevel", 20);
         Time.timeScale = 0;
         SceneManager.LoadScene("win");
         Host.Run(0.02f);
@@ -208,8 +208,8 @@ public class RoundTests
         SceneManager.LoadScene("win");
         Play.Do("wait 0.1", "tap nextlevel", "wait 0.1");
         Assert.Equal("main", Play.Active());
-        Assert.Equal(4, Play.Pref("gamelevel"));
-        Assert.Equal(120, Play.Pref("GetPoints"));
+        Assert.Equal(21, Play.Pref("gamelevel"));
+        Assert.Equal(1000, Play.Pref("GetPoints"));
         Play.Do("press maincontroller.pause", "wait 0.1", "press controller4.levelpage", "wait 4");
         Assert.Equal("levels1", Play.Active());
 
