@@ -40,11 +40,9 @@ public class Bubbles : MonoBehaviour
         freeze = false;
         // Every bubble runs Start, so the per-level reset below is guarded by ScoreStopper. Once
         // it is set to 1, later bubbles skip the reset until something stores 0 there again.
-        PlayerPrefs.GetInt("ScoreStopper");
         int gm = PlayerPrefs.GetInt("ScoreStopper");
         if (gm == 0)
         {
-            PlayerPrefs.GetInt("gamelevel");
             int gl = PlayerPrefs.GetInt("gamelevel");
             // The keys are built from the level number. With gamelevel 2 the reset writes "coins2"
             // and "score2".
@@ -109,7 +107,6 @@ public class Bubbles : MonoBehaviour
 
         int lifeholder = 0;
         string _name = name;
-        PlayerPrefs.GetInt("gamelevel");
         Debug.Log(pauseMaster);
         // While pauseMaster is 0 (pause button or bomb with no lives), taps on gameplay bubbles do
         // nothing.
@@ -125,7 +122,6 @@ public class Bubbles : MonoBehaviour
                     Destroy(this.gameObject);
                     break;
                 case "speedreducer(Clone)":
-                    PlayerPrefs.GetInt("speedreducer");
                     // The stored count is read first and written back after the increment, so
                     // pickups pile up across sessions instead of replacing each other.
                     mainScript.speedreducer_ = PlayerPrefs.GetInt("speedreducer");
@@ -154,7 +150,6 @@ public class Bubbles : MonoBehaviour
                     Destroy(this.gameObject);
                     break;
                 case "bubbleheartall(Clone)":
-                    PlayerPrefs.GetInt("gameLifeHolder");
                     lifeholder = PlayerPrefs.GetInt("gameLifeHolder");
                     // A full-heart bubble raises lives to at least 3. A count already above 3 is
                     // kept as it is.
@@ -169,7 +164,6 @@ public class Bubbles : MonoBehaviour
                     Destroy(this.gameObject);
                     break;
                 case "bubbleheart(Clone)":
-                    PlayerPrefs.GetInt("gameLifeHolder");
                     lifeholder = PlayerPrefs.GetInt("gameLifeHolder");
                     // A single heart adds one life but never pushes the count past 3. At 2 it
                     // becomes 3, and at 3 it stays 3.
@@ -600,7 +594,6 @@ public class Bubbles : MonoBehaviour
                     break;
                 case "bubblecoin 1(Clone)":
                     Debug.Log(_name);
-                    PlayerPrefs.GetInt("allgamecoin");
                     // gameCoins is overwritten with the lifetime total from "allgamecoin" before
                     // adding 1. After a coin tap it therefore shows the all-time count, not this
                     // round's count.
@@ -619,7 +612,6 @@ public class Bubbles : MonoBehaviour
                     GetComponent<AudioSource>().clip = audioBomb;
                     GetComponent<AudioSource>().PlayOneShot(audioBomb);
                     AudioSource.PlayClipAtPoint(audioBomb, transform.position, 1);
-                    PlayerPrefs.GetInt("gameLifeHolder");
                     int lifecollector = PlayerPrefs.GetInt("gameLifeHolder");
                     // Lives are never lowered below 0. A bomb at 0 lives stops time and blocks
                     // taps instead of taking a life.
@@ -668,7 +660,6 @@ public class Bubbles : MonoBehaviour
             case "replay":
                 // Replay clears this level's stored score and coins before reloading "main", so
                 // the new run starts from zero.
-                PlayerPrefs.GetInt("gamelevel");
                 int gamelevel = PlayerPrefs.GetInt("gamelevel");
                 PlayerPrefs.SetInt("coins" + gamelevel, 0);
                 PlayerPrefs.SetInt("score" + gamelevel, 0);

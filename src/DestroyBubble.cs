@@ -36,7 +36,6 @@ public class DestroyBubble : MonoBehaviour
     /// </summary>
     void FixedUpdate()
     {
-        PlayerPrefs.GetInt("gameLifeHolder");
         gameLife = PlayerPrefs.GetInt("gameLifeHolder");
     }
     //when bubbles collides with destroy line

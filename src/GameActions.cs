@@ -115,7 +115,6 @@ public class GameActions : MonoBehaviour
                             GetComponent<AudioSource>().PlayOneShot(buttonSound);
                             // Clears the saved coins and score for the current level before it
                             // reloads, so a replay starts from 0.
-                            PlayerPrefs.GetInt("gamelevel");
                             int amount = PlayerPrefs.GetInt("gamelevel");
                             PlayerPrefs.SetInt("coins" + amount, 0);
                             PlayerPrefs.SetInt("score" + amount, 0);
@@ -199,7 +198,6 @@ public class GameActions : MonoBehaviour
                 MainScript.pauseMaster = 1;
                 playGame = 0;
 
-                PlayerPrefs.GetInt("gameLife");
                 int amount = PlayerPrefs.GetInt("gameLife");
                 // Copies the full life count into the counter that DestroyBubble reads.
                 PlayerPrefs.SetInt("gameLifeHolder", amount);
@@ -210,7 +208,6 @@ public class GameActions : MonoBehaviour
                 Time.timeScale = 1.0f;
                 MainScript.pauseMaster = 1;
                 playGame = 0;
-                PlayerPrefs.GetInt("gameLife");
                 int amount2 = PlayerPrefs.GetInt("gameLife");
                 PlayerPrefs.SetInt("gameLifeHolder", amount2);
                 break;
@@ -226,7 +223,6 @@ public class GameActions : MonoBehaviour
     /// </summary>
     public void nextLevelController()
     {
-        PlayerPrefs.GetInt("gamelevel");
         int num = PlayerPrefs.GetInt("gamelevel");
         num = num + 1;
         string l = "b" + num + "(Clone)";

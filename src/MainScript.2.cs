@@ -168,14 +168,11 @@ levelArr = new int[20];
     TargetBoard.enabled     = true;
     HowToPlay.enabled       = false;
 	
-	 PlayerPrefs.GetInt("gamelevel");
     int getGameLevel2 = PlayerPrefs.GetInt("gamelevel");
 	
 	
-	 PlayerPrefs.GetInt("best" + getGameLevel2);
    int  getBestScore =  PlayerPrefs.GetInt("best" + getGameLevel2);
    
-   PlayerPrefs.GetInt("score");
    
    // Keeps the unsuffixed "score" key as the level's best when it is higher.
    if(getBestScore < (PlayerPrefs.GetInt("score")))
@@ -188,9 +185,6 @@ levelArr = new int[20];
    
     
 	
-   PlayerPrefs.GetInt("GetCoins");
-   PlayerPrefs.GetInt("GetPoints");
-   PlayerPrefs.GetInt("gameLife");
 	
    int getGameCoin = PlayerPrefs.GetInt("GetCoins");
    int getGameScore = PlayerPrefs.GetInt("GetPoints");
@@ -212,7 +206,6 @@ levelArr = new int[20];
        
    var getLevelGame = PlayerPrefs.GetInt("gamelevel");
    
-    PlayerPrefs.GetInt("score"+getLevelGame);
    var getLevelScore = PlayerPrefs.GetInt("score"+getLevelGame);
     
     Debug.Log(getLevelScore+""+getLevelGame);
@@ -386,12 +379,9 @@ if (gift == 1){
    }
 	
 	
-	 PlayerPrefs.GetInt("gamelevel");
      int getGameLevel = PlayerPrefs.GetInt("gamelevel");
 	
-	 PlayerPrefs.GetInt("coins"+getGameLevel);
      
-      PlayerPrefs.GetInt("score"+getGameLevel);
 	
     
   scores.text = string.Empty + gameScore;
@@ -432,7 +422,6 @@ SceneManager.LoadScene("win");
 
 void FixedUpdate() {
 
-     PlayerPrefs.GetInt("allgamecoin");
      int getCoins = PlayerPrefs.GetInt("allgamecoin");
      
  
@@ -443,17 +432,12 @@ void FixedUpdate() {
     // Saved every physics step so the last score survives leaving the level by any path.
     PlayerPrefs.SetInt("score" + (level), gameScore);
 
-   		PlayerPrefs.GetInt("speedreducer");
-	 		PlayerPrefs.GetInt("bubblecrusher");
-			PlayerPrefs.GetInt("bubblefreezer");
-		    PlayerPrefs.GetInt("bubbledoubler");
 			 speedreducer.text = string.Empty + PlayerPrefs.GetInt("speedreducer");
 	 	     bubblecrusher.text = string.Empty + PlayerPrefs.GetInt("bubblecrusher");
 			 bubblefreezer.text = string.Empty + PlayerPrefs.GetInt("bubblefreezer");
 			 bubbledoubler.text = string.Empty + PlayerPrefs.GetInt("bubbledoubler");
          
 
-    PlayerPrefs.GetInt("GetPoints");
     int targetGet = PlayerPrefs.GetInt("GetPoints");
 
     // As soon as the player collects enough bubbles we start the win scene
@@ -505,7 +489,6 @@ void HandleShowResult (ShowResult result) {
 		
 		switch (giftNumber11) {
 	case 0:
-		PlayerPrefs.GetInt("allgamecoin"); 
 	    gameCoins = PlayerPrefs.GetInt("allgamecoin");
 	    gameCoins += 1;
 	    // Only this reward reads and writes allgamecoin; the others add one to their own power-up
@@ -514,28 +497,24 @@ void HandleShowResult (ShowResult result) {
        break;
        case 1:
        
-		PlayerPrefs.GetInt("bubbledoubler");
 	    bubbledoubler_ = PlayerPrefs.GetInt("bubbledoubler");
 	    bubbledoubler_ += 1;
 	    PlayerPrefs.SetInt("bubbledoubler", bubbledoubler_);
        break;
         case 2:
        
-		PlayerPrefs.GetInt("bubblecrusher");
 	    bubblecrusher_ = PlayerPrefs.GetInt("bubblecrusher");
 	    bubblecrusher_ += 1;
 	    PlayerPrefs.SetInt("bubblecrusher", bubblecrusher_);
        break;
         case 3:
        
-		PlayerPrefs.GetInt("speedreducer");
 	    speedreducer_ = PlayerPrefs.GetInt("speedreducer");
 	    speedreducer_ += 1;
 	    PlayerPrefs.SetInt("speedreducer", speedreducer_);
        break;
         case 4:
        
-		PlayerPrefs.GetInt("bubblefreezer");
 	    bubblefreezer_ = PlayerPrefs.GetInt("bubblefreezer");
 	    bubblefreezer_ += 1;
 	    PlayerPrefs.SetInt("bubblefreezer", bubblefreezer_);

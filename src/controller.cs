@@ -26,13 +26,9 @@ public class controller : MonoBehaviour
         Time.timeScale = 1.0f;
         closeGamePanel = closeGamePanel.GetComponent<Canvas>();
         closeGamePanel.enabled = false;
-        // The result is thrown away; the next line reads the value again. A missing key reads as
-        // 0.
-        PlayerPrefs.GetInt("allgamecoin");
+        // A missing key reads as 0.
         coinText.text = (string.Empty + (PlayerPrefs.GetInt("allgamecoin")));
-        PlayerPrefs.GetInt("bestscore");
         int besttimescore = PlayerPrefs.GetInt("bestscore");
-        PlayerPrefs.GetInt("beststage");
         int beststageachieved = PlayerPrefs.GetInt("beststage");
         // Shows for example "Best Score 120 :: Stage 4".
         status.text = "Best Score " + besttimescore + " :: Stage " + beststageachieved;

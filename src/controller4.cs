@@ -64,7 +64,6 @@ public class controller4 : MonoBehaviour
         switch (result)
         {
             case ShowResult.Finished:
-                PlayerPrefs.GetInt("allgamecoin");
                 int showcoin = PlayerPrefs.GetInt("allgamecoin");
                 // Adds 10 to the saved coins, for example 35 becomes 45.
                 showcoin += 10;

@@ -33,14 +33,12 @@ public class giftScript : MonoBehaviour {
     {   
         // Static field, so it is reset for every gift bubble that starts.
         freeze = false;
-        PlayerPrefs.GetInt("ScoreStopper");
         int scorestopper = PlayerPrefs.GetInt("ScoreStopper");
 
         // The per-level coins and score keys are cleared only once, until ScoreStopper is set back
         // to 0.
         if(scorestopper ==0)
         {
-           PlayerPrefs.GetInt("gamelevel");
            int gameLevel = PlayerPrefs.GetInt("gamelevel");      
            PlayerPrefs.SetInt("coins" + gameLevel,0);
            PlayerPrefs.SetInt("score" + gameLevel,0);

@@ -53,7 +53,6 @@ public class homeScript : MonoBehaviour {
 
        // The coin label is read from prefs every frame, so coins saved in other scenes show at
        // once.
-       PlayerPrefs.GetInt("allgamecoin");
         int gamecoin = PlayerPrefs.GetInt("allgamecoin");    
         coin.text = gamecoin.ToString();  
 	}

@@ -22,12 +22,10 @@ public class infinityBubbleScript : MonoBehaviour {
     {
         // Same one-time reset of the per-level keys as the gift bubble, sharing the ScoreStopper
         // flag.
-        PlayerPrefs.GetInt("ScoreStopper");
         int scorestopper = PlayerPrefs.GetInt("ScoreStopper");
 
         if(scorestopper ==0)
         {
-           PlayerPrefs.GetInt("gamelevel");
            int gameLevel = PlayerPrefs.GetInt("gamelevel");      
            PlayerPrefs.SetInt("coins" + gameLevel,0);
            PlayerPrefs.SetInt("score" + gameLevel,0);
@@ -52,7 +50,6 @@ public class infinityBubbleScript : MonoBehaviour {
     void OnMouseDown()
     {
        string bubbleHit = this.gameObject.name;
-       PlayerPrefs.GetInt("gamelevel");
        
        // Taps count only while controller3 allows them.
        if(controller3.pausebubbles == 1)
@@ -75,7 +72,6 @@ public class infinityBubbleScript : MonoBehaviour {
             case "bubble8(Clone)":
                 // Coins are reloaded from prefs before adding, so the total stays shared with the
                 // other scenes.
-                PlayerPrefs.GetInt("allgamecoin");
                 infinityScript.gameCoins = PlayerPrefs.GetInt("allgamecoin");
                 infinityScript.gameCoins += 1;
                 PlayerPrefs.SetInt("allgamecoin",infinityScript.gameCoins);

@@ -212,8 +212,6 @@ public Image life3;
     /// </summary>
     void Start()
     {
-        // Return value unused; the next line reads it again.
-        PlayerPrefs.GetInt("bestscore");
         int bestScore = PlayerPrefs.GetInt("bestscore");
 
         if(bestScore == 0)
@@ -304,12 +302,10 @@ private void clearDoubler()
 
         // The displayed score is the value saved on the previous frame, so the label lags
         // gameScore by one update.
-        PlayerPrefs.GetInt("bbscore");
         int bndscore = PlayerPrefs.GetInt("bbscore");
         scores.text = bndscore + string.Empty;
         PlayerPrefs.SetInt("bbscore", gameScore);
 
-        PlayerPrefs.GetInt("allgamecoin");
         coins_ = PlayerPrefs.GetInt("allgamecoin");
         coins[0].text = coins_ + string.Empty;
         coins[1].text = coins_ + string.Empty;
@@ -334,7 +330,6 @@ private void clearDoubler()
 
         // Lives come from prefs, not a field, so other scripts change lives by writing
         // gameLifeHolder.
-        PlayerPrefs.GetInt("gameLifeHolder");
         int realLife = PlayerPrefs.GetInt("gameLifeHolder");
         // Lives are hidden from the left: life1 goes first and life3 stays to the last.
         if(realLife == 3)
@@ -369,7 +364,6 @@ private void clearDoubler()
             Bubbles.pauseMaster = 0;
         }
 
-  PlayerPrefs.GetInt("allgamecoin");
         coins_ = PlayerPrefs.GetInt("allgamecoin");
         coins[0].text = coins_ + string.Empty;
         coins[1].text = coins_ + string.Empty;
@@ -387,7 +381,6 @@ private void clearDoubler()
         {
             InvokeRepeating("clearDoubler",3f,0);
         }
-        PlayerPrefs.GetInt("gameLifeHolder");
         int realLife = PlayerPrefs.GetInt("gameLifeHolder");
         if(realLife == 3)
         {
@@ -457,11 +450,9 @@ private void clearDoubler()
             checker = 0;
         }
 
-        PlayerPrefs.GetInt("bbscore");
         int bndscore = PlayerPrefs.GetInt("bbscore");
         scores.text = bndscore + string.Empty;
         PlayerPrefs.SetInt("bbscore", gameScore);
-        PlayerPrefs.GetInt("allgamecoin");
         int allgamecoin = PlayerPrefs.GetInt("allgamecoin");
         coins[0].text = allgamecoin + string.Empty;
         coins[1].text = allgamecoin + string.Empty;

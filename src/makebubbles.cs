@@ -21,12 +21,6 @@ public class MakeBubbles : MonoBehaviour
     {
     }
     void Start () {
-        PlayerPrefs.GetInt("green");
-        PlayerPrefs.GetInt("red");
-        PlayerPrefs.GetInt("yellow");
-        PlayerPrefs.GetInt("purple");
-        PlayerPrefs.GetInt("pink");
-        PlayerPrefs.GetInt("blue");
         // PlayerPrefs.GetInt returns 0 for a missing key, so a colour that was never saved reads
         // as locked.
         bubblecolors[0] = PlayerPrefs.GetInt("green");

@@ -85,7 +85,6 @@ public class winScript : MonoBehaviour {
 		{
 			int gift = UnityEngine.Random.Range(0,5); 
 			
-			PlayerPrefs.GetInt("allgamecoin"); 
 			int s = PlayerPrefs.GetInt("allgamecoin");
 			// The reward is a fixed 10 coins; the random gift value is not used. Example: 40
 			// stored coins become 50.
@@ -105,7 +104,6 @@ public class winScript : MonoBehaviour {
     }
 	void  Start () {
 		
-		PlayerPrefs.GetInt("noads");
 		 // A stored "noads" value of exactly 100 suppresses this automatic video; any other value,
 		 // including the default 0, allows it.
 		 if (Advertisement.IsReady("rewardedVideo") && PlayerPrefs.GetInt("noads")!=100)  {
@@ -120,7 +118,6 @@ public class winScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 	{
 
-		PlayerPrefs.GetInt("gameLifeHolder");
 		int lifeCounter=PlayerPrefs.GetInt("gameLifeHolder");
 
 		// The lives are compared with 2, 1 and 0 only. Any other value, such as 3, leaves the
@@ -149,16 +146,9 @@ public class winScript : MonoBehaviour {
 		deadstar1.fillAmount = 1;
 		}
 
-		PlayerPrefs.GetInt("gamelevel");
 		int levels=PlayerPrefs.GetInt("gamelevel");
-		PlayerPrefs.GetInt("bbscore");
-		PlayerPrefs.GetInt("bestScore");
-		PlayerPrefs.GetInt("stage");
-		PlayerPrefs.GetInt("allgamecoin");
 	
 	int score = PlayerPrefs.GetInt("bbscore");
-	// This reads "bestscore", while the discarded read above uses "bestScore". PlayerPrefs keys
-	// are case-sensitive.
 	int bestscore = PlayerPrefs.GetInt("bestscore");
 	int storedleve = PlayerPrefs.GetInt("stage");
 stageText.text = "Stage " + storedleve;
@@ -225,7 +215,6 @@ stageText.text = "Stage " + storedleve;
 	/// </summary>
 	void FixedUpdate () 	{
 
-		PlayerPrefs.GetInt("gameLifeHolder");
 		int lifeCounter=PlayerPrefs.GetInt("gameLifeHolder");
 
 		if(lifeCounter == 2)
@@ -252,12 +241,7 @@ stageText.text = "Stage " + storedleve;
 		deadstar1.fillAmount = 1;
 		}
 
-		PlayerPrefs.GetInt("gamelevel");
 		int levels=PlayerPrefs.GetInt("gamelevel");
-		PlayerPrefs.GetInt("bbscore");
-		PlayerPrefs.GetInt("bestScore");
-		PlayerPrefs.GetInt("stage");
-		PlayerPrefs.GetInt("allgamecoin");
 	
 	int score = PlayerPrefs.GetInt("bbscore");
 	int bestscore = PlayerPrefs.GetInt("bestscore");
@@ -325,7 +309,6 @@ stageText.text = "Stage " + storedleve;
         	Bubbles.pauseMaster = 1;
 			
 			
-			PlayerPrefs.GetInt("noads");
 		 // The video is shown without a callback and the scene loads right away, so nothing waits
 		 // for the ad to end.
 		 if (Advertisement.IsReady("rewardedVideo") && PlayerPrefs.GetInt("noads")!=100)  {
@@ -337,7 +320,6 @@ stageText.text = "Stage " + storedleve;
 	public void restart()
 	{
 		
-		PlayerPrefs.GetInt("noads");
 		 if (Advertisement.IsReady("rewardedVideo") && PlayerPrefs.GetInt("noads")!=100)  {
           // Here the scene load is deferred to the callback, so a restart with an ad only happens
           // once the ad has ended.
@@ -396,7 +378,6 @@ stageText.text = "Stage " + storedleve;
 
     
        
-        PlayerPrefs.GetInt("gamelevel");
         int game_level = PlayerPrefs.GetInt("gamelevel");
         int next_level = game_level + 1;		
 		
