@@ -10,10 +10,8 @@ using UnityEngine.Advertisements;
 /// </summary>
 public class GameActions : MonoBehaviour
 {
-    private levelScript _levelscript;
     public AudioClip buttonSound;
     private int playGame;
-    static Dictionary<string, int> az;
     void Awake()
     {
         //check if ads active
@@ -56,8 +54,7 @@ public class GameActions : MonoBehaviour
             Vector3 mousePosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
             Vector2 touchPosition = new Vector2(mousePosition.x, mousePosition.y);
             // A zero direction makes the ray a point check, finding the collider under the tap.
-            Vector2 fakeMousePosition = Vector2.zero;
-            RaycastHit2D hit = Physics2D.Raycast(touchPosition, fakeMousePosition);
+            RaycastHit2D hit = Physics2D.Raycast(touchPosition, Vector2.zero);
             if (hit.collider != null)
             {
                 // Taps on something without a Rigidbody2D clear the clip and do nothing else.
@@ -198,9 +195,8 @@ public class GameActions : MonoBehaviour
                 MainScript.pauseMaster = 1;
                 playGame = 0;
 
-                int amount = PlayerPrefs.GetInt("gameLife");
                 // Copies the full life count into the counter that DestroyBubble reads.
-                PlayerPrefs.SetInt("gameLifeHolder", amount);
+                PlayerPrefs.SetInt("gameLifeHolder", PlayerPrefs.GetInt("gameLife"));
                 break;
             case ShowResult.Skipped:
                 Debug.Log("The ad was skipped before reaching the end.");
@@ -208,8 +204,7 @@ public class GameActions : MonoBehaviour
                 Time.timeScale = 1.0f;
                 MainScript.pauseMaster = 1;
                 playGame = 0;
-                int amount2 = PlayerPrefs.GetInt("gameLife");
-                PlayerPrefs.SetInt("gameLifeHolder", amount2);
+                PlayerPrefs.SetInt("gameLifeHolder", PlayerPrefs.GetInt("gameLife"));
                 break;
             case ShowResult.Failed:
                 // On failure the game stays frozen under the game over scene.

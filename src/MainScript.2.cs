@@ -77,7 +77,6 @@ public class MainScript : MonoBehaviour {
     public  Text bubbledoubler;
 	
 	public static int updateStopper;
-	private int[] levelArr;
 	
 void Awake()
 {
@@ -93,7 +92,7 @@ if(Advertisement.IsReady ("rewardedVideo")){
 Debug.Log ("is ready");
 // The gift creator exists only if a rewarded video is ready when Awake runs; a later-ready ad adds
 // no gift.
-giftCreator_ = Instantiate(giftCreator, giftCreator.transform.position, giftCreator.transform.rotation) as GameObject;
+giftCreator_ = Instantiate(giftCreator, giftCreator.transform.position, giftCreator.transform.rotation);
 
 }
 }else
@@ -139,14 +138,12 @@ global::powerUps.doubler = 0;
 mainScript.updateStopper = 0;
 gameover_ = 0;
 	
-var getGameLevel = PlayerPrefs.GetInt("gamelevel");
 
-levelText.text = ("Level " + PlayerPrefs.GetInt("gamelevel")).ToString();
+levelText.text = "Level " + PlayerPrefs.GetInt("gamelevel");
 	
 	
 
 
-levelArr = new int[20];
 	
     // To be sure the game will start we set Time
     Time.timeScale = 1f;
@@ -233,8 +230,8 @@ levelArr = new int[20];
       // Here we spawn some objects
       Bubbles.speed = 0.5f;
       bubbleCoins.coinspeed = 1f;
-      bubblesCreator_ = Instantiate(BubbleCreator, BubbleCreator.transform.position, BubbleCreator.transform.rotation) as GameObject;
-      PowerUpsCreator_ = Instantiate(PowerUpsCreator, PowerUpsCreator.transform.position, PowerUpsCreator.transform.rotation) as GameObject;
+      bubblesCreator_ = Instantiate(BubbleCreator, BubbleCreator.transform.position, BubbleCreator.transform.rotation);
+      PowerUpsCreator_ = Instantiate(PowerUpsCreator, PowerUpsCreator.transform.position, PowerUpsCreator.transform.rotation);
 	     Instantiate(MakeFirstBubbles, MakeFirstBubbles.transform.position, MakeFirstBubbles.transform.rotation);
 }
 
@@ -379,7 +376,6 @@ if (gift == 1){
    }
 	
 	
-     int getGameLevel = PlayerPrefs.GetInt("gamelevel");
 	
      
 	
@@ -447,7 +443,7 @@ void FixedUpdate() {
         updateStopper = 1;
         Destroy(bubblesCreator_);
         Destroy(PowerUpsCreator_);
-        bubblescoinsCreator_ = Instantiate(BubbleCoinCreator, BubbleCoinCreator.transform.position, BubbleCoinCreator.transform.rotation) as GameObject;
+        bubblescoinsCreator_ = Instantiate(BubbleCoinCreator, BubbleCoinCreator.transform.position, BubbleCoinCreator.transform.rotation);
         // The coin bubble creator lives for 10 seconds, matching the delay before winScene loads.
         Destroy(bubblescoinsCreator_, 10f);
         // A repeat rate of 0 means each method is called once, after its delay: the sound at 3
@@ -538,7 +534,7 @@ void HandleShowResult (ShowResult result) {
 }
 
 public void runAnim(Vector3 pos){
-	GameObject gg = Instantiate(bubbleAnim, pos, transform.rotation) as GameObject;
+	Instantiate(bubbleAnim, pos, transform.rotation);
 }
 
 public void HowToPlay_(){

@@ -51,11 +51,6 @@ public class bubbleCoins : MonoBehaviour
 	      {
 	        case "bubblecoin 1(Clone)":
 			Debug.Log (thisBubbleCoin);
-	        	    // This increment is overwritten by the stored total on the next line; only the
-	        	    // stored total plus one is kept.
-	        	    MainScript.gameCoins ++;
-					
-				int holdCoins = PlayerPrefs.GetInt("allgamecoin");
 	        		MainScript.gameCoins = PlayerPrefs.GetInt("allgamecoin");
 				  
 					MainScript.gameCoins ++;

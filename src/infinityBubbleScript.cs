@@ -79,7 +79,6 @@ public class infinityBubbleScript : MonoBehaviour {
                 GetComponent<AudioSource>().clip = audioBubble;
                 GetComponent<AudioSource>().PlayOneShot(audioBubble);
                 AudioSource.PlayClipAtPoint(audioBubble, transform.position, 1.0f);
-                PlayerPrefs.SetInt("allgamecoin",infinityScript.gameCoins);
                 Destroy(this.gameObject);
                 break;
             case "bubbleBomb(Clone)":

@@ -43,8 +43,6 @@ public class infinityScript : MonoBehaviour
     public Text gameoverbestscore;
     public Text gameoverworldscore;
     public Text worldscore;
-    float holdint;
-    int[] levelArr;
 
 
     /// <summary>
@@ -55,7 +53,6 @@ public class infinityScript : MonoBehaviour
     /// Doubles on each hit, so rounds start at 15, 30, 60, 120 and so on.
     /// </summary>
     int target = 15;
-    float timeleft = 5f;
 
     void Start()
     {
@@ -76,7 +73,7 @@ public class infinityScript : MonoBehaviour
 
         // Keep this handle: Update destroys it when a target is reached, and continuegame replaces
         // it.
-        gameOBJ = Instantiate(bubblesCreator, transform.position, transform.rotation) as GameObject;
+        gameOBJ = Instantiate(bubblesCreator, transform.position, transform.rotation);
         /////////////////////// get and instantiate game coins
         int coins = PlayerPrefs.GetInt("allgamecoin");
         savedcointext.text = coins + "";
@@ -152,9 +149,8 @@ public class infinityScript : MonoBehaviour
             Destroy(gameOBJ);
             // A repeat rate of 0 makes this a single delayed call three seconds later.
             InvokeRepeating("startcoins", 3f, 0f);
-            holdint = .7f;
             //increeseng speed
-            controller3.speed += holdint;
+            controller3.speed += .7f;
 
             Debug.Log(controller3.speed);
         }
@@ -179,13 +175,13 @@ public class infinityScript : MonoBehaviour
     void freecoins()
     {
         //generating freecoins bubble
-        freeCoinsPrefab = Instantiate(freecoinsprefab, transform.position, transform.rotation) as GameObject;
+        freeCoinsPrefab = Instantiate(freecoinsprefab, transform.position, transform.rotation);
         InvokeRepeating("killfreecoins", 1.5f, 0f);
     }
     void levelup()
     {
         //generatin levelup bubble
-        levelUpPrefab = Instantiate(levelupprefab, transform.position, transform.rotation) as GameObject;
+        levelUpPrefab = Instantiate(levelupprefab, transform.position, transform.rotation);
         InvokeRepeating("killlevelup", 1.5f, 0f);
     }
     void killfreecoins()
@@ -205,7 +201,7 @@ public class infinityScript : MonoBehaviour
     void startcoins()
     {
         //generating coin bubble,
-        gameOBJCoin = Instantiate(bubbleCoinCreator, transform.position, transform.rotation) as GameObject;
+        gameOBJCoin = Instantiate(bubbleCoinCreator, transform.position, transform.rotation);
         InvokeRepeating("freecoins", 1f, 0f);
         InvokeRepeating("continuegame1", 10f, 0f);
     }
@@ -219,7 +215,7 @@ public class infinityScript : MonoBehaviour
     void continuegame()
     {
         //starting game again
-        gameOBJ = Instantiate(bubblesCreator, transform.position, transform.rotation) as GameObject;
+        gameOBJ = Instantiate(bubblesCreator, transform.position, transform.rotation);
     }
 
     /// <summary>
@@ -271,7 +267,6 @@ public class infinityScript : MonoBehaviour
             // replay sets it back to 1.
             Time.timeScale = 0;
             buycoin.enabled = true;
-            Time.timeScale = 0;
         }
         if (gameCoins >= 200)
         {

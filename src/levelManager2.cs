@@ -32,7 +32,6 @@ public class levelManager2 : MonoBehaviour
         i--;
         for (int j = 0; j <= i; j++)
         {
-            int k = GameTargetManager.GameLevel;
             PlayerPrefs.SetInt("coins" + j, 0);
             PlayerPrefs.SetInt("score" + j, 0);
 
@@ -66,8 +65,7 @@ public class levelManager2 : MonoBehaviour
             {
                 Debug.Log(PlayerPrefs.GetInt(Levels_[a].name));
                 levelArr[a] = PlayerPrefs.GetInt(Levels_[a].name);
-                int temporary_getter = PlayerPrefs.GetInt(Levels_[a].name);
-                Debug.Log((int)levelArr[a]);
+                Debug.Log(levelArr[a]);
             }
 
         }

@@ -96,7 +96,7 @@ public class levelScript : MonoBehaviour {
 void OnMouseDown(){
 		// Taps are routed by object name. Instantiated buttons carry Unity's "(Clone)" suffix, so
 		// a case label must match the name exactly, e.g. "b7(Clone)".
-		string buttonName = @gameObject.name.ToString ();
+		string buttonName = gameObject.name;
 		// Runs on every tap of any object with this script, before the name is checked.
 		Bubbles.speed = 0.5f;
 		// Level buttons respond only while controller2.levelbubles is 1. The back, home, replay

@@ -41,7 +41,6 @@ public class mainScript : MonoBehaviour {
     private GameObject giftCreator_;
 
     private GameObject bubblesCreator_;
-    private GameObject bubblescoinsCreator_;
 
     private GameObject PowerUpsCreator_;
     //------------
@@ -78,7 +77,6 @@ public Image life3;
     public Text instruction;
     public float duration =0.01f;
 
-    private float accelerator = 0.3f;
     /// <summary>
     /// Current stage number, starting at 1; cast to int for division, prefs and on-screen text.
     /// </summary>
@@ -121,7 +119,7 @@ public Image life3;
             if(Advertisement.IsReady("rewardedVideo"))
             {
                 Debug.Log("is ready");
-                giftCreator_ = Instantiate(giftCreator, giftCreator.transform.position, giftCreator.transform.rotation) as GameObject;
+                giftCreator_ = Instantiate(giftCreator, giftCreator.transform.position, giftCreator.transform.rotation);
             }
         }
         else
@@ -182,11 +180,11 @@ public Image life3;
     {
         instructionPanel();
         changeBgColor();
-        counter_ = Instantiate(counter, counter.transform.position, counter.transform.rotation) as GameObject;
+        counter_ = Instantiate(counter, counter.transform.position, counter.transform.rotation);
         // The counter is removed 1.3 s later, which also shows the info canvas for 1 s.
         Invoke("destroyCounter", 1.3f);
-        bubblesCreator_ = Instantiate(BubbleCreator, BubbleCreator.transform.position, BubbleCreator.transform.rotation) as GameObject;
-        PowerUpsCreator_ = Instantiate(PowerUpsCreator, PowerUpsCreator.transform.position, PowerUpsCreator.transform.rotation) as GameObject;
+        bubblesCreator_ = Instantiate(BubbleCreator, BubbleCreator.transform.position, BubbleCreator.transform.rotation);
+        PowerUpsCreator_ = Instantiate(PowerUpsCreator, PowerUpsCreator.transform.position, PowerUpsCreator.transform.rotation);
         PlayerPrefs.SetInt("stage", (int)changer);
     }
 
@@ -222,10 +220,10 @@ public Image life3;
         else
         {
             changeBgColor();
-            counter_ = Instantiate(counter, counter.transform.position, counter.transform.rotation) as GameObject;
+            counter_ = Instantiate(counter, counter.transform.position, counter.transform.rotation);
             Invoke("destroyCounter", 1.3f);
-            bubblesCreator_ = Instantiate(BubbleCreator, BubbleCreator.transform.position, BubbleCreator.transform.rotation) as GameObject;
-            PowerUpsCreator_ = Instantiate(PowerUpsCreator, PowerUpsCreator.transform.position, PowerUpsCreator.transform.rotation) as GameObject;
+            bubblesCreator_ = Instantiate(BubbleCreator, BubbleCreator.transform.position, BubbleCreator.transform.rotation);
+            PowerUpsCreator_ = Instantiate(PowerUpsCreator, PowerUpsCreator.transform.position, PowerUpsCreator.transform.rotation);
             PlayerPrefs.SetInt("stage", (int)changer);
         }
     }
@@ -295,7 +293,7 @@ private void clearDoubler()
             // The bubble spawner is recreated so the new stage starts from a fresh spawner.
             Destroy(bubblesCreator_);
 
-            bubblesCreator_ = Instantiate(BubbleCreator, BubbleCreator.transform.position, BubbleCreator.transform.rotation) as GameObject;          
+            bubblesCreator_ = Instantiate(BubbleCreator, BubbleCreator.transform.position, BubbleCreator.transform.rotation);          
             Invoke("destroyCounter",3);
             checker = 0;
         }
@@ -309,8 +307,6 @@ private void clearDoubler()
         coins_ = PlayerPrefs.GetInt("allgamecoin");
         coins[0].text = coins_ + string.Empty;
         coins[1].text = coins_ + string.Empty;
-        // Writes back the same value just read; it changes nothing.
-        PlayerPrefs.SetInt("allgamecoin",coins_);
 
         if (Bubbles.pauseMaster == 0)
         {
@@ -367,7 +363,6 @@ private void clearDoubler()
         coins_ = PlayerPrefs.GetInt("allgamecoin");
         coins[0].text = coins_ + string.Empty;
         coins[1].text = coins_ + string.Empty;
-        PlayerPrefs.SetInt("allgamecoin",coins_);
     
     }
 
@@ -445,7 +440,7 @@ private void clearDoubler()
             instruction.text = "Get " + ((int)changer * (int)changer * 10) + " Bubbles";  
             Destroy(bubblesCreator_);
 
-            bubblesCreator_ = Instantiate(BubbleCreator, BubbleCreator.transform.position, BubbleCreator.transform.rotation) as GameObject;          
+            bubblesCreator_ = Instantiate(BubbleCreator, BubbleCreator.transform.position, BubbleCreator.transform.rotation);          
             Invoke("destroyCounter",3f);
             checker = 0;
         }
@@ -456,7 +451,6 @@ private void clearDoubler()
         int allgamecoin = PlayerPrefs.GetInt("allgamecoin");
         coins[0].text = allgamecoin + string.Empty;
         coins[1].text = allgamecoin + string.Empty;
-        PlayerPrefs.SetInt("allgamecoin",allgamecoin);
 
         if (Bubbles.pauseMaster == 0)
         {

@@ -47,35 +47,35 @@ public class MakeBubbles : MonoBehaviour
             num = Random.Range(0, 7);
             if (num == 0)
             {
-                GameObject gameObject = (GameObject)Instantiate(smallBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(smallBubble[num], this.transform.position, this.transform.rotation);
             }
             else if (num == 1 && bubblecolors[0] == 1)
             {
-                GameObject gameObject = (GameObject)Instantiate(smallBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(smallBubble[num], this.transform.position, this.transform.rotation);
             }
             else if (num == 2 && bubblecolors[1] == 1)
             {
-                GameObject gameObject = (GameObject)Instantiate(smallBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(smallBubble[num], this.transform.position, this.transform.rotation);
             }
             else if (num == 3 && bubblecolors[2] == 1)
             {
-                GameObject gameObject = (GameObject)Instantiate(smallBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(smallBubble[num], this.transform.position, this.transform.rotation);
             }
             else if (num == 4 && bubblecolors[3] == 1)
             {
-                GameObject gameObject = (GameObject)Instantiate(smallBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(smallBubble[num], this.transform.position, this.transform.rotation);
             }
             else if (num == 5 && bubblecolors[4] == 1)
             {
-                GameObject gameObject = (GameObject)Instantiate(smallBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(smallBubble[num], this.transform.position, this.transform.rotation);
             }
             else if (num == 6 && bubblecolors[5] == 1)
             {
-                GameObject gameObject = (GameObject)Instantiate(smallBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(smallBubble[num], this.transform.position, this.transform.rotation);
             }
             else
             {
-                GameObject gameObject = (GameObject)Instantiate(smallBubble[0], this.transform.position, this.transform.rotation);
+                Instantiate(smallBubble[0], this.transform.position, this.transform.rotation);
             }
             // Resetting to 0 keeps num out of the negative size codes, so no later size check can
             // fire in the same call.
@@ -87,35 +87,35 @@ public class MakeBubbles : MonoBehaviour
             num = Random.Range(0, 7);
             if (num == 0)
             {
-                GameObject gameObject2 = (GameObject)Instantiate(mediumBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(mediumBubble[num], this.transform.position, this.transform.rotation);
             }
             else if (num == 1 && bubblecolors[0] == 1)
             {
-                GameObject gameObject2 = (GameObject)Instantiate(mediumBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(mediumBubble[num], this.transform.position, this.transform.rotation);
             }
             else if (num == 2 && bubblecolors[1] == 1)
             {
-                GameObject gameObject2 = (GameObject)Instantiate(mediumBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(mediumBubble[num], this.transform.position, this.transform.rotation);
             }
             else if (num == 3 && bubblecolors[2] == 1)
             {
-                GameObject gameObject2 = (GameObject)Instantiate(mediumBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(mediumBubble[num], this.transform.position, this.transform.rotation);
             }
             else if (num == 4 && bubblecolors[3] == 1)
             {
-                GameObject gameObject2 = (GameObject)Instantiate(mediumBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(mediumBubble[num], this.transform.position, this.transform.rotation);
             }
             else if (num == 5 && bubblecolors[4] == 1)
             {
-                GameObject gameObject2 = (GameObject)Instantiate(mediumBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(mediumBubble[num], this.transform.position, this.transform.rotation);
             }
             else if (num == 6 && bubblecolors[5] == 1)
             {
-                GameObject gameObject2 = (GameObject)Instantiate(mediumBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(mediumBubble[num], this.transform.position, this.transform.rotation);
             }
             else
             {
-                GameObject gameObject2 = (GameObject)Instantiate(mediumBubble[0], this.transform.position, this.transform.rotation);
+                Instantiate(mediumBubble[0], this.transform.position, this.transform.rotation);
             }
             num = 0;
         }
@@ -125,35 +125,35 @@ public class MakeBubbles : MonoBehaviour
             num = Random.Range(0, 7);
             if (num == 0)
             {
-                GameObject gameObject3 = (GameObject)Instantiate(largeBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(largeBubble[num], this.transform.position, this.transform.rotation);
             }
             else if (num == 1 && bubblecolors[0] == 1)
             {
-                GameObject gameObject3 = (GameObject)Instantiate(largeBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(largeBubble[num], this.transform.position, this.transform.rotation);
             }
             else if (num == 2 && bubblecolors[1] == 1)
             {
-                GameObject gameObject3 = (GameObject)Instantiate(largeBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(largeBubble[num], this.transform.position, this.transform.rotation);
             }
             else if (num == 3 && bubblecolors[2] == 1)
             {
-                GameObject gameObject3 = (GameObject)Instantiate(largeBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(largeBubble[num], this.transform.position, this.transform.rotation);
             }
             else if (num == 4 && bubblecolors[3] == 1)
             {
-                GameObject gameObject3 = (GameObject)Instantiate(largeBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(largeBubble[num], this.transform.position, this.transform.rotation);
             }
             else if (num == 5 && bubblecolors[4] == 1)
             {
-                GameObject gameObject3 = (GameObject)Instantiate(largeBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(largeBubble[num], this.transform.position, this.transform.rotation);
             }
             else if (num == 6 && bubblecolors[5] == 1)
             {
-                GameObject gameObject3 = (GameObject)Instantiate(largeBubble[num], this.transform.position, this.transform.rotation);
+                Instantiate(largeBubble[num], this.transform.position, this.transform.rotation);
             }
             else
             {
-                GameObject gameObject3 = (GameObject)Instantiate(largeBubble[0], this.transform.position, this.transform.rotation);
+                Instantiate(largeBubble[0], this.transform.position, this.transform.rotation);
             }
             num = 0;
         }

@@ -59,27 +59,27 @@ public class makeFirstBubbles : MonoBehaviour
 
         if (num == 0)
         {
-            GameObject gameObject = (GameObject)Instantiate(bubble_[num], this.transform.position, this.transform.rotation);
+            Instantiate(bubble_[num], this.transform.position, this.transform.rotation);
         }
         if (num == 1)
         {
-            GameObject gameObject = (GameObject)Instantiate(bubble_[num], this.transform.position, this.transform.rotation);
+            Instantiate(bubble_[num], this.transform.position, this.transform.rotation);
         }
         if (num == 2)
         {
-            GameObject gameObject = (GameObject)Instantiate(bubble_[num], this.transform.position, this.transform.rotation);
+            Instantiate(bubble_[num], this.transform.position, this.transform.rotation);
         }
         if (num == 3)
         {
-            GameObject gameObject = (GameObject)Instantiate(bubble_[num], this.transform.position, this.transform.rotation);
+            Instantiate(bubble_[num], this.transform.position, this.transform.rotation);
         }
         if (num == 4)
         {
-            GameObject gameObject = (GameObject)Instantiate(bubble_[num], this.transform.position, this.transform.rotation);
+            Instantiate(bubble_[num], this.transform.position, this.transform.rotation);
         }
         if (num == 5)
         {
-            GameObject gameObject = (GameObject)Instantiate(bubble_[num], this.transform.position, this.transform.rotation);
+            Instantiate(bubble_[num], this.transform.position, this.transform.rotation);
         }
     }
 }

@@ -146,7 +146,6 @@ public class winScript : MonoBehaviour {
 		deadstar1.fillAmount = 1;
 		}
 
-		int levels=PlayerPrefs.GetInt("gamelevel");
 	
 	int score = PlayerPrefs.GetInt("bbscore");
 	int bestscore = PlayerPrefs.GetInt("bestscore");
@@ -241,7 +240,6 @@ stageText.text = "Stage " + storedleve;
 		deadstar1.fillAmount = 1;
 		}
 
-		int levels=PlayerPrefs.GetInt("gamelevel");
 	
 	int score = PlayerPrefs.GetInt("bbscore");
 	int bestscore = PlayerPrefs.GetInt("bestscore");
