@@ -40,14 +40,14 @@ public class Bubbles : MonoBehaviour
         freeze = false;
         // Every bubble runs Start, so the per-level reset below is guarded by ScoreStopper. Once
         // it is set to 1, later bubbles skip the reset until something stores 0 there again.
-        int gm = PlayerPrefs.GetInt("ScoreStopper");
-        if (gm == 0)
+        int scoreStopper = PlayerPrefs.GetInt("ScoreStopper");
+        if (scoreStopper == 0)
         {
-            int gl = PlayerPrefs.GetInt("gamelevel");
+            int gameLevel = PlayerPrefs.GetInt("gamelevel");
             // The keys are built from the level number. With gamelevel 2 the reset writes "coins2"
             // and "score2".
-            PlayerPrefs.SetInt("coins" + gl, 0);
-            PlayerPrefs.SetInt("score" + gl, 0);
+            PlayerPrefs.SetInt("coins" + gameLevel, 0);
+            PlayerPrefs.SetInt("score" + gameLevel, 0);
             PlayerPrefs.SetInt("ScoreStopper", 1);
         }
     }

@@ -66,9 +66,9 @@ public class GameActions : MonoBehaviour
                 {
                     // Buttons are told apart by their GameObject name, so renaming one in a scene
                     // silently breaks its case.
-                    string name = ((hit.collider.GetComponent<Rigidbody2D>()).gameObject.name).ToString();
-                    Debug.Log(name);
-                    switch (name)
+                    string buttonName = hit.collider.GetComponent<Rigidbody2D>().gameObject.name;
+                    Debug.Log(buttonName);
+                    switch (buttonName)
                     {
                         case "play":
                             Time.timeScale = 1.0f;
@@ -112,9 +112,9 @@ public class GameActions : MonoBehaviour
                             GetComponent<AudioSource>().PlayOneShot(buttonSound);
                             // Clears the saved coins and score for the current level before it
                             // reloads, so a replay starts from 0.
-                            int amount = PlayerPrefs.GetInt("gamelevel");
-                            PlayerPrefs.SetInt("coins" + amount, 0);
-                            PlayerPrefs.SetInt("score" + amount, 0);
+                            int gameLevel = PlayerPrefs.GetInt("gamelevel");
+                            PlayerPrefs.SetInt("coins" + gameLevel, 0);
+                            PlayerPrefs.SetInt("score" + gameLevel, 0);
                             SceneManager.LoadScene("main");
                             break;
                         case "unpause":
@@ -134,35 +134,35 @@ public class GameActions : MonoBehaviour
                         case "facebook":
                             GetComponent<AudioSource>().clip = buttonSound;
                             GetComponent<AudioSource>().PlayOneShot(buttonSound);
-                            Debug.Log(name);
+                            Debug.Log(buttonName);
                             break;
                         case "twitter":
                             GetComponent<AudioSource>().clip = buttonSound;
                             GetComponent<AudioSource>().PlayOneShot(buttonSound);
-                            Debug.Log(name);
+                            Debug.Log(buttonName);
                             break;
                         case "facebookShare":
                             GetComponent<AudioSource>().clip = buttonSound;
                             GetComponent<AudioSource>().PlayOneShot(buttonSound);
-                            Debug.Log(name);
+                            Debug.Log(buttonName);
                             break;
                         case "twitterShare":
                             GetComponent<AudioSource>().clip = buttonSound;
                             GetComponent<AudioSource>().PlayOneShot(buttonSound);
-                            Debug.Log(name);
+                            Debug.Log(buttonName);
                             break;
                         case "settings":
                             GetComponent<AudioSource>().clip = buttonSound;
                             GetComponent<AudioSource>().PlayOneShot(buttonSound);
                             SceneManager.LoadScene("settings");
-                            Debug.Log(name);
+                            Debug.Log(buttonName);
                             break;
                         case "quit":
                             // Time stops before the dialog opens over the game; "cancel" starts it
                             // again.
                             Time.timeScale = 0.0f;
                             SceneManager.LoadScene("quit", LoadSceneMode.Additive);
-                            Debug.Log(name);
+                            Debug.Log(buttonName);
                             break;
                     }
 
@@ -218,10 +218,10 @@ public class GameActions : MonoBehaviour
     /// </summary>
     public void nextLevelController()
     {
-        int num = PlayerPrefs.GetInt("gamelevel");
-        num = num + 1;
-        string l = "b" + num + "(Clone)";
-        levelScript.runNextLevel(l);
+        int level = PlayerPrefs.GetInt("gamelevel");
+        level = level + 1;
+        string levelName = "b" + level + "(Clone)";
+        levelScript.runNextLevel(levelName);
 
 
     }

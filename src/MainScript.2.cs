@@ -165,16 +165,16 @@ levelText.text = "Level " + PlayerPrefs.GetInt("gamelevel");
     TargetBoard.enabled     = true;
     HowToPlay.enabled       = false;
 	
-    int getGameLevel2 = PlayerPrefs.GetInt("gamelevel");
+    int getGameLevel = PlayerPrefs.GetInt("gamelevel");
 	
 	
-   int  getBestScore =  PlayerPrefs.GetInt("best" + getGameLevel2);
+   int  getBestScore =  PlayerPrefs.GetInt("best" + getGameLevel);
    
    
    // Keeps the unsuffixed "score" key as the level's best when it is higher.
    if(getBestScore < (PlayerPrefs.GetInt("score")))
    {
-       PlayerPrefs.SetInt("best" + getGameLevel2, PlayerPrefs.GetInt("score"));
+       PlayerPrefs.SetInt("best" + getGameLevel, PlayerPrefs.GetInt("score"));
        
        
    }
@@ -217,8 +217,8 @@ levelText.text = "Level " + PlayerPrefs.GetInt("gamelevel");
    }
    // Clears the per-level coin and score keys once the last score is shown, so the level starts
    // from zero.
-   PlayerPrefs.SetInt("coins" + getGameLevel2, 0);
-   PlayerPrefs.SetInt("score" + getGameLevel2, 0);
+   PlayerPrefs.SetInt("coins" + getGameLevel, 0);
+   PlayerPrefs.SetInt("score" + getGameLevel, 0);
 	
 
        score = getGameScore;
@@ -341,16 +341,16 @@ if (gift == 1){
 
 	// Hearts empty from the left: 2 clears life1, 1 clears life2 too and 0 all three; a life won
 	// back fills its heart again.
-	var liveShow = PlayerPrefs.GetInt("gameLifeHolder");
+	var lives = PlayerPrefs.GetInt("gameLifeHolder");
 	
 	 
-       if(liveShow == 3)
+       if(lives == 3)
     {
         life1.fillAmount = 1;
         life2.fillAmount = 1;
         life3.fillAmount = 1;
     }
-       if(liveShow == 2)
+       if(lives == 2)
     {
         life1.fillAmount = 0;
         life2.fillAmount = 1;
@@ -358,7 +358,7 @@ if (gift == 1){
        
     }
 	
-	if(liveShow == 1)
+	if(lives == 1)
     {
     
    life1.fillAmount = 0;
@@ -367,7 +367,7 @@ if (gift == 1){
       
        
    }
-     if(liveShow == 0)
+     if(lives == 0)
     {
       life1.fillAmount = 0;
       life2.fillAmount = 0;
@@ -478,12 +478,12 @@ void HandleShowResult (ShowResult result) {
 
 		// Random.Range with ints excludes the upper bound, so giftNumber is 0 to 4, one value per
 		// gift case.
-		int giftNumber11 = UnityEngine.Random. Range(0, 5);
+		int giftNumber = UnityEngine.Random. Range(0, 5);
 		// Update reads this to show the matching gift panel.
-		ShowAds.giftNumber = giftNumber11;
+		ShowAds.giftNumber = giftNumber;
 		
 		
-		switch (giftNumber11) {
+		switch (giftNumber) {
 	case 0:
 	    gameCoins = PlayerPrefs.GetInt("allgamecoin");
 	    gameCoins += 1;

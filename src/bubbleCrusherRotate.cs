@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class bubbleCrusherRotate : MonoBehaviour
 {
-	float x;
+	float angle;
 	
 	// Use this for initialization
 	void Start ()
@@ -14,8 +14,8 @@ public class bubbleCrusherRotate : MonoBehaviour
 	void Update ()
  	{
 		// Rotates at 30 degrees per second, independent of frame rate.
-		x += Time.deltaTime * 30; // allow to adjust the rotate angle;
-		transform.rotation = Quaternion.Euler(0,0,x);
+		angle += Time.deltaTime * 30; // allow to adjust the rotate angle;
+		transform.rotation = Quaternion.Euler(0,0,angle);
 	}
 	
 	

@@ -28,10 +28,10 @@ public class controller : MonoBehaviour
         closeGamePanel.enabled = false;
         // A missing key reads as 0.
         coinText.text = (string.Empty + (PlayerPrefs.GetInt("allgamecoin")));
-        int besttimescore = PlayerPrefs.GetInt("bestscore");
+        int bestScore = PlayerPrefs.GetInt("bestscore");
         int beststageachieved = PlayerPrefs.GetInt("beststage");
         // Shows for example "Best Score 120 :: Stage 4".
-        status.text = "Best Score " + besttimescore + " :: Stage " + beststageachieved;
+        status.text = "Best Score " + bestScore + " :: Stage " + beststageachieved;
     }
 
     // Update is called once per frame

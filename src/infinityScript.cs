@@ -10,12 +10,12 @@ public class infinityScript : MonoBehaviour
 {
     public GameObject bubbleCoinCreator;
     public GameObject bubblesCreator;
-    GameObject gameOBJ;
-    GameObject gameOBJCoin;
+    GameObject bubblesCreator_;
+    GameObject bubbleCoinCreator_;
     public GameObject freecoinsprefab;
     public GameObject levelupprefab;
-    GameObject freeCoinsPrefab;
-    GameObject levelUpPrefab;
+    GameObject freeCoinsBubble;
+    GameObject levelUpBubble;
 
     /// <summary>
     /// Static, so the value survives scene reloads from replay; nothing in this class reads it.
@@ -73,7 +73,7 @@ public class infinityScript : MonoBehaviour
 
         // Keep this handle: Update destroys it when a target is reached, and continuegame replaces
         // it.
-        gameOBJ = Instantiate(bubblesCreator, transform.position, transform.rotation);
+        bubblesCreator_ = Instantiate(bubblesCreator, transform.position, transform.rotation);
         /////////////////////// get and instantiate game coins
         int coins = PlayerPrefs.GetInt("allgamecoin");
         savedcointext.text = coins + "";
@@ -135,8 +135,8 @@ public class infinityScript : MonoBehaviour
             //making sure that this scenario is por
             controller3.destroyerBubbleChecker = 0;
             //destroing one of the freecoin and lvelup.. if they are available
-            Destroy(freeCoinsPrefab);
-            Destroy(levelUpPrefab);
+            Destroy(freeCoinsBubble);
+            Destroy(levelUpBubble);
         }
 
         // This fires once per target, because target is doubled in the same frame before the next
@@ -146,7 +146,7 @@ public class infinityScript : MonoBehaviour
             target *= 2;
             //rain coins destroying due to the end of a cycle
             Debug.Log("done");
-            Destroy(gameOBJ);
+            Destroy(bubblesCreator_);
             // A repeat rate of 0 makes this a single delayed call three seconds later.
             InvokeRepeating("startcoins", 3f, 0f);
             //increeseng speed
@@ -175,24 +175,24 @@ public class infinityScript : MonoBehaviour
     void freecoins()
     {
         //generating freecoins bubble
-        freeCoinsPrefab = Instantiate(freecoinsprefab, transform.position, transform.rotation);
+        freeCoinsBubble = Instantiate(freecoinsprefab, transform.position, transform.rotation);
         InvokeRepeating("killfreecoins", 1.5f, 0f);
     }
     void levelup()
     {
         //generatin levelup bubble
-        levelUpPrefab = Instantiate(levelupprefab, transform.position, transform.rotation);
+        levelUpBubble = Instantiate(levelupprefab, transform.position, transform.rotation);
         InvokeRepeating("killlevelup", 1.5f, 0f);
     }
     void killfreecoins()
     {
         //killing freecoins bubble whether it popped or not
-        Destroy(freeCoinsPrefab);
+        Destroy(freeCoinsBubble);
     }
     void killlevelup()
     {
         //killing levelup bubble due it not popped pops or not
-        Destroy(levelUpPrefab);
+        Destroy(levelUpBubble);
     }
     /// <summary>
     /// Round timeline after a target: coin spawner at 3 s, free coins bubble at 4 s, coin spawner
@@ -201,21 +201,21 @@ public class infinityScript : MonoBehaviour
     void startcoins()
     {
         //generating coin bubble,
-        gameOBJCoin = Instantiate(bubbleCoinCreator, transform.position, transform.rotation);
+        bubbleCoinCreator_ = Instantiate(bubbleCoinCreator, transform.position, transform.rotation);
         InvokeRepeating("freecoins", 1f, 0f);
         InvokeRepeating("continuegame1", 10f, 0f);
     }
     void continuegame1()
     {
         //destroying redeemable bubbles
-        Destroy(gameOBJCoin);
+        Destroy(bubbleCoinCreator_);
         InvokeRepeating("levelup", 3f, 0f);
         InvokeRepeating("continuegame", 3f, 0f);
     }
     void continuegame()
     {
         //starting game again
-        gameOBJ = Instantiate(bubblesCreator, transform.position, transform.rotation);
+        bubblesCreator_ = Instantiate(bubblesCreator, transform.position, transform.rotation);
     }
 
     /// <summary>

@@ -1289,14 +1289,14 @@ case ("replay"):
 	/// sound. The level cases set loadNum = 1 as a tap does, but "main" is loaded at once at the end
 	/// and loadNum is cleared there. It covers levels 1 to 100, with the targets a tap stores.
 	/// </summary>
-	public static void runNextLevel(string obj)
+	public static void runNextLevel(string buttonName)
 	{
 		Debug.Log ("reached");
-		Debug.Log (obj);
+		Debug.Log (buttonName);
 		// Lives are reset in memory here as well as in PlayerPrefs ("gameLife") in each case
 		// below.
 		GameTargetManager.life = 3;
-		switch(obj)
+		switch(buttonName)
 		{
 		// In-memory and saved targets are set together, so code reading either source sees the
 		// same level.
@@ -2308,7 +2308,7 @@ case ("replay"):
 		// Same non-level handling as OnMouseDown, so passing "back", "home", "replay", "unpause"
 		// or "pause(Clone)" behaves like tapping that button; all but "replay" end here, before
 		// "main" is loaded below.
-		switch (obj)
+		switch (buttonName)
 		{
 		case ("back"):
 			SceneManager.LoadScene ("home");
@@ -2319,9 +2319,9 @@ case ("replay"):
 
 			return;
 		case ("replay"):
-					int currentGameLevel1 = PlayerPrefs.GetInt("gamelevel");
-					PlayerPrefs.SetInt("coins"+currentGameLevel1,0);
-					PlayerPrefs.SetInt("score"+currentGameLevel1,0);
+					int currentGameLevel = PlayerPrefs.GetInt("gamelevel");
+					PlayerPrefs.SetInt("coins"+currentGameLevel,0);
+					PlayerPrefs.SetInt("score"+currentGameLevel,0);
 
 			loadNum = 1;
 			break;
@@ -2335,7 +2335,7 @@ case ("replay"):
 		// Same guard as in OnMouseDown: a pause applies only while pauseMaster is 1.
 		if (Bubbles.pauseMaster == 1)
 		{
-			switch (obj)
+			switch (buttonName)
 			{
 			case ("pause(Clone)"):
 				Time.timeScale = 0;
@@ -2346,12 +2346,12 @@ case ("replay"):
 
 			}
 		}
-		switch (obj)
+		switch (buttonName)
 		{
 		case ("replay"):
-					int currentGameLevel2 = PlayerPrefs.GetInt("gamelevel");
-					PlayerPrefs.SetInt("coins"+currentGameLevel2,0);
-					PlayerPrefs.SetInt("score"+currentGameLevel2,0);
+					int currentGameLevel = PlayerPrefs.GetInt("gamelevel");
+					PlayerPrefs.SetInt("coins"+currentGameLevel,0);
+					PlayerPrefs.SetInt("score"+currentGameLevel,0);
 
 			loadNum = 1;
 			break;

@@ -84,7 +84,7 @@ public Image life3;
     /// <summary>
     /// Points per stage step: stage n ends when gameScore reaches 10 * n * n.
     /// </summary>
-    private int dividen = 10;
+    private int stagePoints = 10;
 
     /// <summary>
     /// Resets shared statics here because they outlive the scene; a reload would otherwise keep the
@@ -262,7 +262,7 @@ private void clearDoubler()
 
         // Integer division, e.g. score 25 in stage 2: 25 / (10 * 2) = 1, so no advance; at 40 it
         // becomes 2 and matches the stage.
-        checker = gameScore / (dividen * (int)changer);  
+        checker = gameScore / (stagePoints * (int)changer);  
 
         switch (ShowAds.giftNumber) {
         case 0:
@@ -289,7 +289,7 @@ private void clearDoubler()
             InvokeRepeating("changeBgColor",4f, 0);
             stageText.text = "Stage " + (int)changer;
             BigstageText.text = "Stage " + (int)changer;
-            instruction.text = "Get " + ((int)changer * (int)changer * 10) + " Bubbles";  
+            instruction.text = "Get " + ((int)changer * (int)changer * stagePoints) + " Bubbles";  
             // The bubble spawner is recreated so the new stage starts from a fresh spawner.
             Destroy(bubblesCreator_);
 
@@ -300,8 +300,8 @@ private void clearDoubler()
 
         // The displayed score is the value saved on the previous frame, so the label lags
         // gameScore by one update.
-        int bndscore = PlayerPrefs.GetInt("bbscore");
-        scores.text = bndscore + string.Empty;
+        int savedScore = PlayerPrefs.GetInt("bbscore");
+        scores.text = savedScore + string.Empty;
         PlayerPrefs.SetInt("bbscore", gameScore);
 
         coins_ = PlayerPrefs.GetInt("allgamecoin");
@@ -413,7 +413,7 @@ private void clearDoubler()
             showAds.enabled = false;
         }
         
-        checker = gameScore / (dividen * (int)changer);             
+        checker = gameScore / (stagePoints * (int)changer);             
         switch (ShowAds.giftNumber) {
         case 0:
             {
@@ -437,7 +437,7 @@ private void clearDoubler()
             InvokeRepeating("changeBgColor",4f, 0);
             stageText.text = "Stage " + (int)changer;
             BigstageText.text = "Stage " + (int)changer;
-            instruction.text = "Get " + ((int)changer * (int)changer * 10) + " Bubbles";  
+            instruction.text = "Get " + ((int)changer * (int)changer * stagePoints) + " Bubbles";  
             Destroy(bubblesCreator_);
 
             bubblesCreator_ = Instantiate(BubbleCreator, BubbleCreator.transform.position, BubbleCreator.transform.rotation);          
@@ -445,8 +445,8 @@ private void clearDoubler()
             checker = 0;
         }
 
-        int bndscore = PlayerPrefs.GetInt("bbscore");
-        scores.text = bndscore + string.Empty;
+        int savedScore = PlayerPrefs.GetInt("bbscore");
+        scores.text = savedScore + string.Empty;
         PlayerPrefs.SetInt("bbscore", gameScore);
         int allgamecoin = PlayerPrefs.GetInt("allgamecoin");
         coins[0].text = allgamecoin + string.Empty;

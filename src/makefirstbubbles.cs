@@ -30,24 +30,24 @@ public class makeFirstBubbles : MonoBehaviour
     {
         // x is an integer from -2 to 2, since the upper bound is excluded. The object moves every
         // physics step, so successive bubbles spawn at different x.
-        int randMake = Random.Range(-2, 3);
-        int randMake2 = Random.Range(-6, -15);
-        switch (randMake)
+        int x = Random.Range(-2, 3);
+        int y = Random.Range(-6, -15);
+        switch (x)
         {
             case -2:
-                GetComponent<Rigidbody2D>().transform.position = new Vector2(randMake, randMake2);
+                GetComponent<Rigidbody2D>().transform.position = new Vector2(x, y);
                 break;
             case -1:
-                GetComponent<Rigidbody2D>().transform.position = new Vector2(randMake, randMake2);
+                GetComponent<Rigidbody2D>().transform.position = new Vector2(x, y);
                 break;
             case 0:
-                GetComponent<Rigidbody2D>().transform.position = new Vector2(randMake, randMake2);
+                GetComponent<Rigidbody2D>().transform.position = new Vector2(x, y);
                 break;
             case 1:
-                GetComponent<Rigidbody2D>().transform.position = new Vector2(randMake, randMake2);
+                GetComponent<Rigidbody2D>().transform.position = new Vector2(x, y);
                 break;
             case 2:
-                GetComponent<Rigidbody2D>().transform.position = new Vector2(randMake, randMake2);
+                GetComponent<Rigidbody2D>().transform.position = new Vector2(x, y);
                 break;
         }
     }

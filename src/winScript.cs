@@ -85,11 +85,11 @@ public class winScript : MonoBehaviour {
 		{
 			int gift = UnityEngine.Random.Range(0,5); 
 			
-			int s = PlayerPrefs.GetInt("allgamecoin");
+			int coins = PlayerPrefs.GetInt("allgamecoin");
 			// The reward is a fixed 10 coins; the random gift value is not used. Example: 40
 			// stored coins become 50.
-			s += 10; 
-			PlayerPrefs.SetInt("allgamecoin",s);
+			coins += 10; 
+			PlayerPrefs.SetInt("allgamecoin",coins);
 			Debug.Log("The ad was successfully shown.");
 			break;
 		}
@@ -149,8 +149,8 @@ public class winScript : MonoBehaviour {
 	
 	int score = PlayerPrefs.GetInt("bbscore");
 	int bestscore = PlayerPrefs.GetInt("bestscore");
-	int storedleve = PlayerPrefs.GetInt("stage");
-stageText.text = "Stage " + storedleve;
+	int storedStage = PlayerPrefs.GetInt("stage");
+stageText.text = "Stage " + storedStage;
 
 
 		
@@ -181,7 +181,7 @@ stageText.text = "Stage " + storedleve;
 				PlayerPrefs.SetInt("bestscore",score);
 
 				}
-				PlayerPrefs.SetInt("beststage", storedleve);
+				PlayerPrefs.SetInt("beststage", storedStage);
 					}
 			 if (score == bestscore )
 			 {
@@ -191,7 +191,7 @@ stageText.text = "Stage " + storedleve;
 				
 				bestText.text = "Best Score" ;
 				best.text = bestscore +"" ;
-				PlayerPrefs.SetInt("beststage", storedleve);
+				PlayerPrefs.SetInt("beststage", storedStage);
 			 }
 			  if (score < bestscore)
 			  {
@@ -243,8 +243,8 @@ stageText.text = "Stage " + storedleve;
 	
 	int score = PlayerPrefs.GetInt("bbscore");
 	int bestscore = PlayerPrefs.GetInt("bestscore");
-	int storedleve = PlayerPrefs.GetInt("stage");
-stageText.text = "Stage " + storedleve;
+	int storedStage = PlayerPrefs.GetInt("stage");
+stageText.text = "Stage " + storedStage;
 
 
 		
@@ -271,7 +271,7 @@ stageText.text = "Stage " + storedleve;
 				PlayerPrefs.SetInt("bestscore",score);
 
 				}
-				PlayerPrefs.SetInt("beststage", storedleve);
+				PlayerPrefs.SetInt("beststage", storedStage);
 					}
 			 if (score == bestscore )
 			 {
@@ -281,7 +281,7 @@ stageText.text = "Stage " + storedleve;
 				
 				bestText.text = "Best Score" ;
 				best.text = bestscore +"" ;
-				PlayerPrefs.SetInt("beststage", storedleve);
+				PlayerPrefs.SetInt("beststage", storedStage);
 			 }
 			  if (score < bestscore)
 			  {
