@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>J15: the arcade round in "game".</summary>
+/// <summary>The arcade round in "game".</summary>
 public class ArcadeTests
 {
     static mainScript Arcade(int best)

@@ -2,7 +2,7 @@ using System.Collections;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J17: the helpers and effects that need no scene of the game.</summary>
+/// <summary>The helpers and effects that need no scene of the game.</summary>
 public class HelperTests
 {
     class Runner : MonoBehaviour

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>J1 to J4: the home screen, its decorations, the menus and the sound settings.</summary>
+/// <summary>The home screen, its decorations, the menus and the sound settings.</summary>
 public class HomeTests
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J16: the infinity round.</summary>
+/// <summary>The infinity round.</summary>
 public class InfinityTests
 {
     static infinityScript Infinity(bool closeTarget = true)

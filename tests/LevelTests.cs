@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>J5 to J9 and J11: level pages, starting and playing a level, power-ups, coin bubbles, overlays.</summary>
+/// <summary>Level pages, starting and playing a level, power-ups, coin bubbles, overlays.</summary>
 public class LevelTests
 {
     [Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>J10, J12 to J14: the gift ad, the pause menu, out of lives, game over and the win screen.</summary>
+/// <summary>The gift ad, the pause menu, out of lives, game over and the win screen.</summary>
 public class RoundTests
 {
     static readonly string[] giftKeys = { "allgamecoin", "bubbledoubler", "bubblecrusher", "speedreducer", "bubblefreezer" };
