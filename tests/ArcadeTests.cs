@@ -49,7 +49,7 @@ public class ArcadeTests
 
         PlayerPrefs.SetInt("allgamecoin", 7);
         PlayerPrefs.SetInt("gameLifeHolder", 2);
-        Host.Run(0.02f);
+        Host.Run(Host.FrameLength);
         Assert.Equal("7", Play.Text("coins[1]"));
         Assert.Equal(0, Play.Fill("life1"));
         Assert.Equal(1, Play.Fill("life2"));
@@ -93,7 +93,7 @@ public class ArcadeTests
         Host.Run(0.1f);
         Assert.Equal(stage, arcade.changer);
         mainScript.gameScore = points;
-        Host.Run(0.02f);
+        Host.Run(Host.FrameLength);
         Assert.Equal(stage + 1, arcade.changer);
         Assert.Equal("Get " + (stage + 1) * (stage + 1) * 10 + " Bubbles", Play.Text("instruction"));
     }

@@ -39,7 +39,7 @@ public class HelperTests
             slider = new GameObject("slider").AddComponent<Slider>();
             slider.bar = bar.transform;
         });
-        Host.Run(0.02f);
+        Host.Run(Host.FrameLength);
         slider.sliderValue = 0.5f;
         Assert.Equal(2, slider.bar.localScale.x);
         slider.sliderValue = 3;

@@ -26,7 +26,7 @@ public class HomeTests
         Assert.Equal("12", Play.Text("coinText"));
         Assert.Equal("Best Score 40 :: Stage 3", Play.Text("status"));
         PlayerPrefs.SetInt("allgamecoin", 15);
-        Host.Run(0.02f);
+        Host.Run(Host.FrameLength);
         Assert.Equal("15", Play.Text("coin"));
         Play.Do("press homeScript.backgroundSound", "press homeScript.effectSound");
         Assert.Equal("Yes", Play.Text("backgroundTXT"));
@@ -62,7 +62,7 @@ public class HomeTests
         Assert.Equal(10, steered.GetComponent<Rigidbody2D>().velocity.y, 3);
         Host.HoldKey(KeyCode.LeftArrow, 1);
         Assert.Equal(10, steered.transform.rotation.eulerAngles.z, 0);
-        Host.HoldKey(KeyCode.DownArrow, 0.02f);
+        Host.HoldKey(KeyCode.DownArrow, Host.FrameLength);
         Assert.True(steered.GetComponent<Rigidbody2D>().velocity.x > 1);
         Host.Run(15);
         Assert.Equal(0, Time.timeScale);

@@ -55,7 +55,7 @@ public class InfinityTests
         Assert.Equal(1, controller3.pausebubbles);
 
         infinityScript.gameScore = 15;
-        Host.Run(0.02f);
+        Host.Run(Host.FrameLength);
         Assert.Null(GameObject.Find("bubblesCreator(Clone)"));
         Assert.Equal(1.2f, controller3.speed, 3);
         Host.Run(3);
@@ -91,13 +91,13 @@ public class InfinityTests
     {
         Infinity();
         infinityScript.gameScore = 15;
-        Host.Run(0.02f);
+        Host.Run(Host.FrameLength);
         Assert.Equal(1.2f, controller3.speed, 3);
         infinityScript.gameScore = 29;
-        Host.Run(0.02f);
+        Host.Run(Host.FrameLength);
         Assert.Equal(1.2f, controller3.speed, 3);
         infinityScript.gameScore = 30;
-        Host.Run(0.02f);
+        Host.Run(Host.FrameLength);
         Assert.Equal(1.9f, controller3.speed, 3);
     }
 

@@ -81,7 +81,7 @@ public class LevelTests
         var seen = new HashSet<string>();
         for (int i = 0; i < 100; i++)
         {
-            Host.Run(0.02f);
+            Host.Run(Host.FrameLength);
             foreach (var b in Host.LiveComponents().OfType<Bubbles>()) seen.Add(b.name.Substring(0, 2) + (b.name[2] == '7' ? "7" : ""));
             PlayerPrefs.SetInt("gameLifeHolder", 3);
         }
@@ -119,10 +119,10 @@ public class LevelTests
         Assert.Equal(0, Play.Fill("life1"));
         Assert.Equal(1, Play.Fill("life2"));
         PlayerPrefs.SetInt("gameLifeHolder", 1);
-        Host.Run(0.02f);
+        Host.Run(Host.FrameLength);
         Assert.Equal(0, Play.Fill("life2"));
         PlayerPrefs.SetInt("gameLifeHolder", 3);
-        Host.Run(0.02f);
+        Host.Run(Host.FrameLength);
         Assert.Equal(1, Play.Fill("life1"));
         Assert.Equal(1, Play.Fill("life2"));
         PlayerPrefs.SetInt("gameLifeHolder", 0);

@@ -50,7 +50,7 @@ static class Levels
         Start();
         Play.Do("press maincontroller.closetargetcanvas");
         foreach (var b in Host.LiveComponents().OfType<Bubbles>()) Object.Destroy(b.gameObject);
-        Host.Run(0.02f);
+        Host.Run(Host.FrameLength);
     }
 
     public static MakeBubbles Creator(string name) => GameObject.Find(name + "(Clone)").GetComponent<MakeBubbles>();

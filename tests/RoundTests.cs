@@ -180,7 +180,7 @@ public class RoundTests
         PlayerPrefs.SetInt("gamelevel", 20);
         Time.timeScale = 0;
         SceneManager.LoadScene("win");
-        Host.Run(0.02f);
+        Host.Run(Host.FrameLength);
     }
 
     [Fact]
