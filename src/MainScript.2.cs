@@ -478,7 +478,7 @@ void HandleShowResult (ShowResult result) {
 
 		// Random.Range with ints excludes the upper bound, so giftNumber is 0 to 4, one value per
 		// gift case.
-		int giftNumber = UnityEngine.Random. Range(0, 5);
+		int giftNumber = UnityEngine.Random.Range(0, 5);
 		// Update reads this to show the matching gift panel.
 		ShowAds.giftNumber = giftNumber;
 		

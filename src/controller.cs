@@ -27,7 +27,7 @@ public class controller : MonoBehaviour
         closeGamePanel = closeGamePanel.GetComponent<Canvas>();
         closeGamePanel.enabled = false;
         // A missing key reads as 0.
-        coinText.text = (string.Empty + (PlayerPrefs.GetInt("allgamecoin")));
+        coinText.text = string.Empty + PlayerPrefs.GetInt("allgamecoin");
         int bestScore = PlayerPrefs.GetInt("bestscore");
         int beststageachieved = PlayerPrefs.GetInt("beststage");
         // Shows for example "Best Score 120 :: Stage 4".
