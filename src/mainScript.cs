@@ -307,6 +307,8 @@ private void clearDoubler()
         coins_ = PlayerPrefs.GetInt("allgamecoin");
         coins[0].text = coins_ + string.Empty;
         coins[1].text = coins_ + string.Empty;
+        // Writes back the value just read, which stores the key at 0 when it was missing.
+        PlayerPrefs.SetInt("allgamecoin",coins_);
 
         if (Bubbles.pauseMaster == 0)
         {
@@ -363,6 +365,7 @@ private void clearDoubler()
         coins_ = PlayerPrefs.GetInt("allgamecoin");
         coins[0].text = coins_ + string.Empty;
         coins[1].text = coins_ + string.Empty;
+        PlayerPrefs.SetInt("allgamecoin",coins_);
     
     }
 
@@ -451,6 +454,7 @@ private void clearDoubler()
         int allgamecoin = PlayerPrefs.GetInt("allgamecoin");
         coins[0].text = allgamecoin + string.Empty;
         coins[1].text = allgamecoin + string.Empty;
+        PlayerPrefs.SetInt("allgamecoin",allgamecoin);
 
         if (Bubbles.pauseMaster == 0)
         {
