@@ -655,7 +655,7 @@ public class Bubbles : MonoBehaviour
         switch (_name)
         {
             case "home":
-                UnityEngine.SceneManagement.SceneManager.LoadScene("home");
+                SceneManager.LoadScene("home");
                 break;
             case "replay":
                 // Replay clears this level's stored score and coins before reloading "main", so
@@ -663,7 +663,7 @@ public class Bubbles : MonoBehaviour
                 int gamelevel = PlayerPrefs.GetInt("gamelevel");
                 PlayerPrefs.SetInt("coins" + gamelevel, 0);
                 PlayerPrefs.SetInt("score" + gamelevel, 0);
-                UnityEngine.SceneManagement.SceneManager.LoadScene("main");
+                SceneManager.LoadScene("main");
                 break;
             case "unpause":
                 // Unpause restores time and taps together and unloads only the additive "paused"
